@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+
+namespace DuplicateFileRemover.Controls.Steps
+{
+    public partial class ucStepWelcome : UserControl
+    {
+        public ucStepWelcome()
+        {
+            InitializeComponent();
+
+            // Fill makes the step take the whole area of the panel that hosts it.
+            this.Dock = DockStyle.Fill;
+
+            welcomeDescription.Text = Constants.constants.setpWelcomeDescription;
+            
+            if(Settings.IsJapanVersion)
+            {
+                welcomeCopiright.Text = string.Format("Copyright © 1996-{0} Northwind Utilities, 2005-{0} Bluepeak Inc. All rights reserved.", DateTime.Now.Year);
+            }
+            else
+            {
+                welcomeCopiright.Text = string.Format(Constants.constants.setpWelcomeCopyright, DateTime.Now.Year);
+            }
+          
+            welcomeHomePage.Text = Constants.constants.setpWelcomeHomePage;
+            welcomeSupportPage.Text = Constants.constants.setpWelcomeSupport;
+            welcomeVersion.Text = Constants.constants.setpWelcomeVersion;
+            welcomeVersionValue.Text = Utils.GetVersion(Application.ProductVersion, Application.StartupPath);
+            welcomeHomePageLink.Text = Settings.HomePage;
+            welcomeSupportPageLink.Text = Settings.ProgrammSupportPage;
+        }
+
+        private void welcomeHomePageLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if(Settings.IsJapanVersion)
+                CommonLibrary.Utils.SafeProcessStart(string.Format("http://{0}", Settings.HomePage));
+            else
+                CommonLibrary.Utils.SafeProcessStart(string.Format("http://{0}?event1=DuplicateFileRemover&event2=Application&event3=welcomeStep", Settings.HomePage));
+        }
+
+        /// <summary>
+        /// The URL is built the same way as the home page link, with the same query.
+        /// </summary>
+        private void welcomeSupportPageLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (Settings.IsJapanVersion)
+                CommonLibrary.Utils.SafeProcessStart(string.Format("http://{0}", Settings.ProgrammSupportPage));
+            else
+                CommonLibrary.Utils.SafeProcessStart(string.Format("http://{0}?event1=DuplicateFileRemover&event2=Application&event3=welcomeStep", Settings.ProgrammSupportPage)); 
+        }
+    }
+}

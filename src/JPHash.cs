@@ -1,0 +1,10 @@
+namespace DuplicateFileRemover
+{
+    public partial class JPHash
+    {
+        public JPHash()
+        {
+            
+        }
+    }
+}
