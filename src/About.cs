@@ -72,7 +72,7 @@ namespace DuplicateFileRemover
                 // the about resource exactly. Otherwise the marker text is shown as it is.
                 html = html.Replace("#copyrigth#", string.Format("<p>Copyright © 1996 - {0} Contoso Software, 2005-{0} Northwind Traders Inc.<br />", DateTime.Now.Year));
                 html = html.Replace("#licensedto#", string.Format("<tr><td>{0}</td><td>&nbsp;<span class=\"rr\"></tr>",
-                Settings.settings.registeredStatus == Settings.RegisterStatus.Trial ? Constants.constants.AboutRegistered : Constants.constants.AboutUnregistered));
+                Settings.settings.registeredStatus == Settings.RegisterStatus.Unregistered ? Constants.constants.AboutRegistered : Constants.constants.AboutUnregistered));
             }
             else
             {

@@ -5,9 +5,9 @@ using System.IO;
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
-using Settings = DuplicateFileRemover.Classes.Settings;
-using Constants = DuplicateFileRemover.Controls.Constants;
-using LogEvent = CommonLibrary.Logger;
+using Settings = DuplicateFileRemover.Settings;
+using Constants = DuplicateFileRemover.Constants;
+using LogEvent = DuplicateFileRemover.LogEvent;
 using DuplicateFileRemover.Properties;
 
 public class CategoryHelper
@@ -331,10 +331,10 @@ public class CategoryHelper
             }
             catch (Exception ex)
             {
-                LogEvent.Log.Add(ex.Message, LogEvent.MessageType.mTypeError, "CategoryHelper --> xml.Load(xmlpath);");
+                LogEvent.Log.Add(ex.Message, LogEvent.MessageType.Error, "CategoryHelper --> xml.Load(xmlpath);");
                 xml = new XmlDocument();
                 xml.LoadXml(Resources.extensions);
-                LogEvent.Log.Add("extensions.xml loaded from res", LogEvent.MessageType.mTypeError, "CategoryHelper --> xml.LoadXml();");
+                LogEvent.Log.Add("extensions.xml loaded from res", LogEvent.MessageType.Error, "CategoryHelper --> xml.LoadXml();");
             }
         }
         else
@@ -349,7 +349,7 @@ public class CategoryHelper
         }
         else
         {
-            LogEvent.Log.Add("extensions.xml not loaded", LogEvent.MessageType.mTypeError, "CategoryHelper --> Initialize");
+            LogEvent.Log.Add("extensions.xml not loaded", LogEvent.MessageType.Error, "CategoryHelper --> Initialize");
         }
     }
 

@@ -54,7 +54,7 @@ namespace DuplicateFileRemover
             CancelCompare = false;
             bool same = true;
 
-            if (same && (Settings.settings.FindCriterias & FindCriteria.SourceContent) > 0)
+            if (same && (Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalSource) > 0)
             {
                 // Files of different sizes are not read at all.
                 if (nodeOriginal.size == nodeDouble.size)
@@ -70,18 +70,18 @@ namespace DuplicateFileRemover
             else
             {
                 if (same)
-                    if ((Settings.settings.FindCriterias & FindCriteria.Size) > 0)
+                    if ((Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalSize) > 0)
                         if (nodeOriginal.size != nodeDouble.size)
                             same = false;
 
 
                 if (same)
-                    if ((Settings.settings.FindCriterias & FindCriteria.Name) > 0)
+                    if ((Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalNames) > 0)
                         if (nodeOriginal.name.ToLower() != nodeDouble.name.ToLower())
                             same = false;
 
                 if (same)
-                    if ((Settings.settings.FindCriterias & FindCriteria.Plugins) > 0)
+                    if ((Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalPlugins) > 0)
                     {
                         try
                         {
@@ -239,7 +239,7 @@ namespace DuplicateFileRemover
 
                 Comparer.progress.ProgressStr = string.Format(Constants.constants.StepProgressCompare, orig.size - br1.BaseStream.Position);
                 // A cancel ends the loop with the result false.
-                if (System.Text.Encoding.Default.GetString(arc1) != System.Text.Encoding.Default.GetString(arc2) || breakcompare)
+                if (!System.Linq.Enumerable.SequenceEqual(arc1, arc2) || breakcompare)
                 {
                     IsEqualsContent = false; 
                     break;

@@ -124,14 +124,14 @@ namespace DuplicateFileRemover
 			// A sort type not listed here leaves the group in its current order.
 			switch (Settings.settings.SortTypeFile)
 			{
-				case DuplicateFileRemover.Settings.SortType.ByName: // Название.
+				case DuplicateFileRemover.Settings.SortType.byName: // Название.
 					groupnode.Files.Sort( delegate(FileNode a, FileNode b)
 					{
 						return a.name.CompareTo(b.name);
 					});
 					break;
 
-				case DuplicateFileRemover.Settings.SortType.ByDescription: // Краткое описание.
+				case DuplicateFileRemover.Settings.SortType.byPreview: // Краткое описание.
 					groupnode.Files.Sort( delegate(FileNode a, FileNode b)
 					{
 						if ((a.preview != null) && (b.preview != null))
@@ -146,14 +146,14 @@ namespace DuplicateFileRemover
 					});
 					break;
 
-				case DuplicateFileRemover.Settings.SortType.ByDirectory:	// Директория.
+				case DuplicateFileRemover.Settings.SortType.byPath:	// Директория.
 					groupnode.Files.Sort( delegate(FileNode a, FileNode b)
 					{
 						return a.path.CompareTo(b.path);
 					});
 					break;
 
-				case DuplicateFileRemover.Settings.SortType.BySize:	// Размер
+				case DuplicateFileRemover.Settings.SortType.bySize:	// Размер
 					groupnode.Files.Sort( delegate(FileNode a, FileNode b)
 					{
 						return a.size.CompareTo(b.size);
@@ -161,21 +161,21 @@ namespace DuplicateFileRemover
 					break;
 
 				// Orders by lastmodified, not by created.
-				case DuplicateFileRemover.Settings.SortType.ByDateCreated:	// Coздан
+				case DuplicateFileRemover.Settings.SortType.byModified:	// Coздан
 					groupnode.Files.Sort( delegate(FileNode a, FileNode b)
 					{
 						return a.lastmodified.CompareTo(b.lastmodified);
 					});
 					break;
 
-				case DuplicateFileRemover.Settings.SortType.ByStatus:	// Статус.
+				case DuplicateFileRemover.Settings.SortType.byStatus:	// Статус.
 					groupnode.Files.Sort( delegate(FileNode a, FileNode b)
 					{
 						return a.status.CompareTo(b.status);
 					});
 					break;
 
-				case DuplicateFileRemover.Settings.SortType.ByCheckState:	// Статус выбранности.
+				case DuplicateFileRemover.Settings.SortType.byCheck:	// Статус выбранности.
 					groupnode.Files.Sort( delegate(FileNode a, FileNode b)
 					{
 						return	a.checkState.CompareTo(b.checkState);
@@ -242,15 +242,15 @@ namespace DuplicateFileRemover
 			// name and sampled bytes form the key and size is left out. Names are lowercased so a
 			// difference only in case still matches. Name "a.txt" with size 1024 gives
 			// "a.txt1024", which is then hashed.
-			if ((Settings.settings.FindCriterias & Settings.FindCriteria.FileContent) == 0)
+			if ((Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalSource) == 0)
 			{
-				if ((Settings.settings.FindCriterias & Settings.FindCriteria.FileName) > 0)
+				if ((Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalNames) > 0)
 					prehash += fileelement.name.ToLower();
-				if ((Settings.settings.FindCriterias & Settings.FindCriteria.FileSize) > 0)
+				if ((Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalSize) > 0)
 					prehash += fileelement.size.ToString();
 
 				// Добавляем расширенную информацию.
-				if ((Settings.settings.FindCriterias & Settings.FindCriteria.FileExtendetInfo) > 0)
+				if ((Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalPlugins) > 0)
 				{
 					basenode.results =  PluginHelper.GetInfo(fileelement);
 
@@ -264,10 +264,10 @@ namespace DuplicateFileRemover
 			}
 			else
 			{
-				if ((Settings.settings.FindCriterias & Settings.FindCriteria.FileName) > 0)
+				if ((Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalNames) > 0)
 					prehash += fileelement.name.ToLower();
 				
-				if ((Settings.settings.FindCriterias & Settings.FindCriteria.FileContent) > 0)
+				if ((Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalSource) > 0)
 					prehash +=  GetSourcePreHash.GetResult(fileelement);
 			}
 			
@@ -335,7 +335,7 @@ namespace DuplicateFileRemover
 		{
 			string result = null;
 			if (Settings.settings.UsePluginForDescriptionAlways ||
-			   (0 < (Settings.settings.FindCriterias & Settings.FindCriteria.FileExtendetInfo)))
+			   (0 < (Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalPlugins)))
 			{
 				try
 				{

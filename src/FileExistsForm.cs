@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using DuplicateFileRemover.Constants;
+using static DuplicateFileRemover.Constants;
 
 namespace DuplicateFileRemover
 {

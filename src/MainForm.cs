@@ -27,7 +27,7 @@ namespace DuplicateFileRemover
             mainform = this;
             InitializeComponent();
             Init();
-            LogEvent.Log.Add("--> Initialize", LogEvent.MessageType.Message, typeof(MainForm).Name);
+            LogEvent.Log.Add("--> Initialize", LogEvent.MessageType.Info, typeof(MainForm).Name);
         }
         protected override void OnLoad(EventArgs e)
         {
@@ -39,7 +39,7 @@ namespace DuplicateFileRemover
             // A passing check overrides the saved status with Registered; a failing check leaves
             // the saved status unchanged.
             if (new Registration().proverka()) Settings.settings.registeredStatus = Settings.RegisterStatus.Registered;
-            if (Settings.settings.registeredStatus == Settings.RegisterStatus.Shareware)
+            if (Settings.settings.registeredStatus == Settings.RegisterStatus.Unregistered)
             {
                 Trial tr = new Trial();
                 tr.ShowDialog(this);
@@ -57,7 +57,7 @@ namespace DuplicateFileRemover
             if (!Settings.IsJapanVersion)
             {
                 new CheckNewVersion().Check();
-                if (Settings.settings.registeredStatus == Settings.RegisterStatus.Shareware)
+                if (Settings.settings.registeredStatus == Settings.RegisterStatus.Unregistered)
                     if (Program.ShowR) new ShowNORREMEXInfo().Show();
             }
         }

@@ -185,7 +185,7 @@ namespace DuplicateFileRemover
                     // Trial users may only process files up to 1 MiB (1,048,576 bytes). A file of
                     // exactly that size passes, and larger ones are listed as errors without being
                     // touched.
-                    if (Settings.settings.registeredStatus == Settings.RegisterStatus.trial)
+                    if (Settings.settings.registeredStatus == Settings.RegisterStatus.Unregistered)
                         if (fileNode.size > 1024 * 1024)
                             trial = true;
                     
@@ -368,7 +368,7 @@ namespace DuplicateFileRemover
             }
             catch(Exception e)
             {
-                LogEvent.Log.Add(e.Message, LogEvent.MessageType.error, "DeleteEmptyFolder");
+                LogEvent.Log.Add(e.Message, LogEvent.MessageType.Error, "DeleteEmptyFolder");
             }
         }
 
@@ -455,14 +455,14 @@ namespace DuplicateFileRemover
                                 item.isok = false;
                                 item.status = Constants.constants.ProgressFormSkipped;
                                 item.statusnode = StatusNode.error;
-                                LogEvent.Log.Add(String.Format("{0} - skipped", item.path + Path.DirectorySeparatorChar + name), LogEvent.MessageType.error, "Movefile");
+                                LogEvent.Log.Add(String.Format("{0} - skipped", item.path + Path.DirectorySeparatorChar + name), LogEvent.MessageType.Error, "Movefile");
                                 fileexistsaction = FileExistsAction.Rename;
                                 return;
                             case FileExistsAction.SkipAll:
                                 item.isok = false;
                                 item.status = Constants.constants.ProgressFormSkipped;
                                 item.statusnode = StatusNode.error;
-                                LogEvent.Log.Add(String.Format("{0} - skipped", item.path + Path.DirectorySeparatorChar + name), LogEvent.MessageType.error, "Movefile");
+                                LogEvent.Log.Add(String.Format("{0} - skipped", item.path + Path.DirectorySeparatorChar + name), LogEvent.MessageType.Error, "Movefile");
                                 return;
                             // The loop checks the user's name again, so a name that also exists
                             // brings the dialog back.
@@ -484,7 +484,7 @@ namespace DuplicateFileRemover
                 item.isok = false;
                 item.status = e.Message;
                 item.statusnode = StatusNode.error;
-                LogEvent.Log.Add(e.Message, LogEvent.MessageType.error, "Movefile -> CreateDirectory");
+                LogEvent.Log.Add(e.Message, LogEvent.MessageType.Error, "Movefile -> CreateDirectory");
             }
         }
 
@@ -516,14 +516,14 @@ namespace DuplicateFileRemover
                                 item.isok = false;
                                 item.status = Constants.constants.ProgressFormSkipped;
                                 item.statusnode = StatusNode.error;
-                                LogEvent.Log.Add(String.Format("{0} - skipped", item.path + Path.DirectorySeparatorChar + name), LogEvent.MessageType.error, "Copyfile");
+                                LogEvent.Log.Add(String.Format("{0} - skipped", item.path + Path.DirectorySeparatorChar + name), LogEvent.MessageType.Error, "Copyfile");
                                 fileexistsaction = FileExistsAction.Rename;
                                 return;
                             case FileExistsAction.SkipAll:
                                 item.isok = false;
                                 item.status = Constants.constants.ProgressFormSkipped;
                                 item.statusnode = StatusNode.error;
-                                LogEvent.Log.Add(String.Format("{0} - skipped", item.path + Path.DirectorySeparatorChar + name), LogEvent.MessageType.error, "Copyfile");
+                                LogEvent.Log.Add(String.Format("{0} - skipped", item.path + Path.DirectorySeparatorChar + name), LogEvent.MessageType.Error, "Copyfile");
                                 return;
                             case FileExistsAction.Rename: name = newnameFromUser; break;
                         }
@@ -568,7 +568,7 @@ namespace DuplicateFileRemover
                 item.isok = false;
                 item.status = e.Message;
                 item.statusnode = StatusNode.error;
-                LogEvent.Log.Add(e.Message, LogEvent.MessageType.error, "Copyfile -> CreateDirectory");
+                LogEvent.Log.Add(e.Message, LogEvent.MessageType.Error, "Copyfile -> CreateDirectory");
             }
         }
 
@@ -599,13 +599,13 @@ namespace DuplicateFileRemover
                 }
                 catch (Exception e2)
                 {
-                    LogEvent.Log.Add(e2.Message, LogEvent.MessageType.error, "HardLink -> deletefile");
+                    LogEvent.Log.Add(e2.Message, LogEvent.MessageType.Error, "HardLink -> deletefile");
                 }
                 if (Win32Functions.CreateHardLink(hardvict, hardfilename, IntPtr.Zero))
                 {
                     item.isok = true;
                     item.status = Constants.constants.ProgressFormCompleted;
-                    item.statusnode = StatusNode.hardlink;
+                    item.statusnode = StatusNode.HardLinked;
                 }
                 else
                 {

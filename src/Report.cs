@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using System.Runtime.InteropServices;
 using DuplicateFileRemover.Properties;
+using DfrLibrary;
 
 namespace DuplicateFileRemover
 {
@@ -80,11 +81,11 @@ namespace DuplicateFileRemover
 		{
 			switch (status)
 			{
-				case StatusNode.Delete:			return "<span style=\"color: red;\">" + Constants.constants.StepProgressStatuseleted + "</span>";
-				case StatusNode.Copy:			return Constants.constants.StepProgressStatusCopied;
-				case StatusNode.Error:			return Constants.constants.StepProgressStatusError;
+				case StatusNode.deleted:			return "<span style=\"color: red;\">" + Constants.constants.StepProgressStatuseleted + "</span>";
+				case StatusNode.copyed:			return Constants.constants.StepProgressStatusCopied;
+				case StatusNode.error:			return Constants.constants.StepProgressStatusError;
 				case StatusNode.HardLinked:		return Constants.constants.StepProgressStatusHardlinked;
-				case StatusNode.Move:			return Constants.constants.StepProgressStatusMoved;
+				case StatusNode.moved:			return Constants.constants.StepProgressStatusMoved;
 				default:						return "";
 			}
 		}

@@ -236,7 +236,7 @@ namespace DuplicateFileRemover
             DialogResult = DialogResult.OK;
             Close();
             if (originalchange)
-                Events.SendOriginalSettingsChange();
+                DuplicateFileRemover.Events.SendOriginalSettingsChange();
         }
 
         void SetValueFilter(ListViewItem item)

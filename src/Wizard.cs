@@ -98,7 +98,7 @@ namespace DuplicateFileRemover
                     ClearContainer(stepwelcome);
                     break;
                 case 1:
-                    if (Settings.settings.registeredStatus==Settings.RegisterStatus.UnRegisteredDemo)
+                    if (Settings.settings.registeredStatus==Settings.RegisterStatus.Unregistered)
                     {
                         MainForm.mainform.StepTitle.StepName       = Constants.constants.stepRegistrationTitle;
                         MainForm.mainform.StepBottomTitle.BottomText = Constants.constants.stepRegistrationBottomText;

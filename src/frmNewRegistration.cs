@@ -6,8 +6,8 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using CommonLibrary;
-using Constants;
-using Settings;
+using static DuplicateFileRemover.Constants;
+using static DuplicateFileRemover.Settings;
 using DuplicateFileRemover.Properties;
 
 namespace DuplicateFileRemover
@@ -204,7 +204,7 @@ public class frmNewRegistration : Form
   {
     Sign actForm = new Sign();
     actForm.ShowDialog();
-    if (settings.registeredStatus == Settings.RegisterStatus.NO_REGISTERED)
+    if (settings.registeredStatus == Settings.RegisterStatus.Unregistered)
     {
       this.Close();
     }

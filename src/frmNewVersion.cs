@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Constants;
+using static DuplicateFileRemover.Constants;
 using CommonLibrary;
 using System.IO;
 using DfrLibrary;

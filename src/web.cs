@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DuplicateFileRemover;
 using DfrLibrary;
 using CommonLibrary;
-using Constants;
+using static DuplicateFileRemover.Constants;
 namespace DuplicateFileRemover
 {
     /// <summary>

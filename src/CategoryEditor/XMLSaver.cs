@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using LogEvent = CommonLibrary.Logger;
+using LogEvent = DuplicateFileRemover.LogEvent;
 using System.IO;
 
 namespace DuplicateFileRemover.CategoryEditor
@@ -46,7 +46,7 @@ namespace DuplicateFileRemover.CategoryEditor
                     }
                     catch (Exception ex)
                     {
-                        LogEvent.Log.Add(ex.Message, LogEvent.MessageType.mTypeError, "XMLSaver --> CreateDirectory");
+                        LogEvent.Log.Add(ex.Message, LogEvent.MessageType.Error, "XMLSaver --> CreateDirectory");
                         error = true;
                     }
                 }
@@ -68,7 +68,7 @@ namespace DuplicateFileRemover.CategoryEditor
             }
             else
             {
-                LogEvent.Log.Add("TreeModel model --> null", LogEvent.MessageType.mTypeError, "XMLSaver");
+                LogEvent.Log.Add("TreeModel model --> null", LogEvent.MessageType.Error, "XMLSaver");
             }
             return result;
         }

@@ -2,8 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using Constants = DuplicateFileRemover.Controls.Constants;
-using Settings = DuplicateFileRemover.Classes.Settings;
+using Constants = DuplicateFileRemover.Constants;
+using Settings = DuplicateFileRemover.Settings;
 using DuplicateFileRemover.Properties;
 
 namespace DuplicateFileRemover.Classes
@@ -63,7 +63,7 @@ namespace DuplicateFileRemover.Classes
                 {
                     // Only files that are checked and not already deleted appear, matching the
                     // counts in the group label.
-                    if (file.checkState == System.Windows.Forms.CheckState.Checked && file.status != DfrLibrary.StatusNode.statusDeleted)
+                    if (file.checkState == System.Windows.Forms.CheckState.Checked && file.status != DfrLibrary.StatusNode.deleted)
                     {
                         //Yeild elements to be shown in next level of the tree
                         _explorer.Tree.Node node = new _explorer.Tree.Node(file.name);

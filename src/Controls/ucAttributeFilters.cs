@@ -1,4 +1,4 @@
-using Constants;
+using static DuplicateFileRemover.Constants;
 using System.Drawing;
 using System.Windows.Forms;
 namespace DuplicateFileRemover.Controls

@@ -120,7 +120,7 @@ namespace DuplicateFileRemover.Controls
             }
             catch (Exception e)
             {
-                LogEvent.Log.Add(e.Message, LogEvent.MessageType.ERROR, "ucExcludedFolder");
+                LogEvent.Log.Add(e.Message, LogEvent.MessageType.Error, "ucExcludedFolder");
             }
             treeExplorer.EndUpdate();
         }

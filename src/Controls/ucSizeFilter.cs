@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using DuplicateFileRemover;
-using DuplicateFileRemover.Constants;
+using static DuplicateFileRemover.Constants;
 
 namespace DuplicateFileRemover.Controls
 {

@@ -6,7 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using _explorer.Tree;
 using CommonLibrary;
-using Constants;
+using static DuplicateFileRemover.Constants;
 using DfrLibrary;
 using DuplicateFileRemover.Classes;
 using My.Controls;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
-using LogEvent;
+using static DuplicateFileRemover.LogEvent;
 
 namespace DuplicateFileRemover.Controls.Steps
 {
@@ -48,7 +48,7 @@ namespace DuplicateFileRemover.Controls.Steps
                 {
                     MainForm.mainform.btnNext.Enabled = (explorer.CheckedNodes.Count > 0);
                 }
-                Log.Add("--> Initialize --> IsInit --> true", LogEvent.MessageType.Information, typeof(ucStepExplorer).Name);
+                Log.Add("--> Initialize --> IsInit --> true", LogEvent.MessageType.Info, typeof(ucStepExplorer).Name);
                 return;
             }
             // Expansion on any previous model has to stop before that model is replaced.
@@ -58,7 +58,7 @@ namespace DuplicateFileRemover.Controls.Steps
             explorer.checkCollectionChange += new EventHandler(explorer_checkCollectionChange);
             treeExplorer.Model = explorer;
             IsInit = true;
-            Log.Add("--> Initialize", LogEvent.MessageType.Information, typeof(ucStepExplorer).Name);
+            Log.Add("--> Initialize", LogEvent.MessageType.Info, typeof(ucStepExplorer).Name);
         }
 
         /// <summary>

@@ -427,13 +427,13 @@ namespace DuplicateFileRemover.Controls.Steps
                     {
                         switch (Settings.settings.SizeComparer)
                         {
-                            case Settings.SizeComparerEnum.lower:
+                            case Settings.SizeComparerEnum.LESS:
                                 if (file.size >= sizefilterinbytes) Result = false;
                                 break;
-                            case Settings.SizeComparerEnum.equal:
+                            case Settings.SizeComparerEnum.EQU:
                                 if (file.size != sizefilterinbytes) Result = false;
                                 break;
-                            case Settings.SizeComparerEnum.more:
+                            case Settings.SizeComparerEnum.MORE:
                                 if (file.size <= sizefilterinbytes) Result = false;
                                 break;
                         }
@@ -459,11 +459,11 @@ namespace DuplicateFileRemover.Controls.Steps
             {
                 switch (Settings.settings.SizeType)
                 {
-                    case Settings.SizeTypeEnum.Kb:
+                    case Settings.SizeTypeEnum.KB:
                         return (long)(Settings.settings.SizeFilterValue) * 1024;
-                    case Settings.SizeTypeEnum.Mb:
+                    case Settings.SizeTypeEnum.MB:
                         return (long)(Settings.settings.SizeFilterValue) * 1024 * 1024;
-                    case Settings.SizeTypeEnum.Gb:
+                    case Settings.SizeTypeEnum.GB:
                         return (long)(Settings.settings.SizeFilterValue) * 1024 * 1024 * 1024;
                     default:
                         return (long)(Settings.settings.SizeFilterValue);

@@ -559,7 +559,7 @@ namespace DuplicateFileRemover.Controls.Steps
                                 // A status with no case here leaves the cell value unset.
                                 switch (fnode.status)
                                 {
-                                    case StatusNode.None: 
+                                    case StatusNode.normal: 
                                     { 
                                         e.Value = ""; 
                                         break; 
@@ -569,7 +569,7 @@ namespace DuplicateFileRemover.Controls.Steps
                                         e.Value = Constants.constants.StepProgressStatuseleted; 
                                         break;
                                     }
-                                    case StatusNode.copied:
+                                    case StatusNode.copyed:
                                     { 
                                         e.Value = Constants.constants.StepProgressStatusCopied; 
                                         break;
@@ -579,7 +579,7 @@ namespace DuplicateFileRemover.Controls.Steps
                                         e.Value = Constants.constants.StepProgressStatusError;
                                         break; 
                                     }
-                                    case StatusNode.hardlinked:
+                                    case StatusNode.HardLinked:
                                     { 
                                         e.Value = Constants.constants.StepProgressStatusHardlinked; 
                                         break; 

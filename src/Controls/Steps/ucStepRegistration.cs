@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
-using LogEvent;
+using static DuplicateFileRemover.LogEvent;
 using CommonLibrary;
 
 namespace DuplicateFileRemover.Controls.Steps

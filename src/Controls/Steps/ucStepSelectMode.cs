@@ -4,7 +4,7 @@ using System.Drawing;
 using _explorer.Tree;
 using _explorer.Tree.NodeControls;
 using System.Windows.Forms;
-using LogEvent;
+using static DuplicateFileRemover.LogEvent;
 using System.Collections.Generic;
 using DuplicateFileRemover.CategoryEditor;
 

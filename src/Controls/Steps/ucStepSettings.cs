@@ -2,8 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DfrLibrary;
-using LogEvent;
-using Constants;
+using static DuplicateFileRemover.LogEvent;
+using static DuplicateFileRemover.Constants;
 using DuplicateFileRemover.Preferences;
 
 namespace DuplicateFileRemover.Controls.Steps

@@ -131,7 +131,7 @@ namespace DuplicateFileRemover.Controls.Steps.ProgressControls
         /// </summary>
         private void ReInitTextInfo()
         {
-            if (DfrLibrary.Settings.settings != null)
+            if (Settings.settings != null)
             {
                 chartCurrent.Header = String.Format(Constants.constants.StepProgressPFound, Utils.SyzeToStr(fullSize), currenValueCount);
                 chartDoubles.Header = String.Format(Constants.constants.StepProgressPDoubles, Utils.SyzeToStr(doublesSize), doublesCount);
