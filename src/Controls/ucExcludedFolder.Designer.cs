@@ -31,10 +31,10 @@ namespace DuplicateFileRemover.Controls
             this.chbSkipSystemFolders = new System.Windows.Forms.CheckBox();
             this.llCheckSystem = new System.Windows.Forms.LinkLabel();
             this.llUncheckall = new System.Windows.Forms.LinkLabel();
-            this.treeExplorer = new explorer.Tree.TreeViewAdv();
-            this._checkbox = new explorer.Tree.NodeControls.NodeCheckBox();
-            this._ico = new explorer.Tree.NodeControls.NodeIcon();
-            this._name = new explorer.Tree.NodeControls.NodeTextBox();
+            this.treeExplorer = new _explorer.Tree.TreeViewAdv();
+            this._checkbox = new _explorer.Tree.NodeControls.NodeCheckBox();
+            this._ico = new _explorer.Tree.NodeControls.NodeIcon();
+            this._name = new _explorer.Tree.NodeControls.NodeTextBox();
             this.SuspendLayout();
             // 
             // chbSkipSystemFolders
@@ -91,7 +91,7 @@ namespace DuplicateFileRemover.Controls
             this.treeExplorer.DragDropMarkColor = System.Drawing.Color.Black;
             this.treeExplorer.Enabled = false;
             this.treeExplorer.ForeColor = System.Drawing.Color.Black;
-            this.treeExplorer.GridLineStyle = ((explorer.Tree.GridLineStyle)((explorer.Tree.GridLineStyle.Horizontal | explorer.Tree.GridLineStyle.Vertical)));
+            this.treeExplorer.GridLineStyle = ((_explorer.Tree.GridLineStyle)((_explorer.Tree.GridLineStyle.Horizontal | _explorer.Tree.GridLineStyle.Vertical)));
             this.treeExplorer.LineColor = System.Drawing.SystemColors.ControlDark;
             this.treeExplorer.LoadOnDemand = true;
             this.treeExplorer.Location = new System.Drawing.Point(3, 26);
@@ -121,7 +121,7 @@ namespace DuplicateFileRemover.Controls
             this._ico.DataPropertyName = "Image";
             this._ico.LeftMargin = 5;
             this._ico.ParentColumn = null;
-            this._ico.ScaleMode = explorer.Tree.ImageScaleMode.Clip;
+            this._ico.ScaleMode = _explorer.Tree.ImageScaleMode.Clip;
             // 
             // _name
             // 
@@ -149,12 +149,12 @@ namespace DuplicateFileRemover.Controls
 
         #endregion
 
-        private explorer.Tree.TreeViewAdv treeExplorer;
+        private _explorer.Tree.TreeViewAdv treeExplorer;
         private System.Windows.Forms.CheckBox chbSkipSystemFolders;
         private System.Windows.Forms.LinkLabel llCheckSystem;
         private System.Windows.Forms.LinkLabel llUncheckall;
-        private explorer.Tree.NodeControls.NodeIcon _ico;
-        private explorer.Tree.NodeControls.NodeTextBox _name;
-        private explorer.Tree.NodeControls.NodeCheckBox _checkbox;
+        private _explorer.Tree.NodeControls.NodeIcon _ico;
+        private _explorer.Tree.NodeControls.NodeTextBox _name;
+        private _explorer.Tree.NodeControls.NodeCheckBox _checkbox;
     }
 }

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using explorer.Tree;
+using _explorer.Tree;
 
 using DuplicateFileRemover.Classes;
 

@@ -33,14 +33,14 @@ namespace DuplicateFileRemover.Controls.Steps
             this.explorerIcons = new System.Windows.Forms.ImageList(this.components);
             this.explorerCheckBoxes = new System.Windows.Forms.ImageList(this.components);
             this.explorerTempIcons = new System.Windows.Forms.ImageList(this.components);
-            this.treeExplorer = new global::explorer.Tree.TreeViewAdv();
-            this.clmName = new global::explorer.Tree.TreeColumn();
-            this.clmDescription = new global::explorer.Tree.TreeColumn();
-            this._checkbox = new global::explorer.Tree.NodeControls.NodeCheckBox();
-            this._ico = new global::explorer.Tree.NodeControls.NodeIcon();
-            this._name = new global::explorer.Tree.NodeControls.NodeTextBox();
-            this.expandingIcon = new global::explorer.Tree.NodeControls.ExpandingIcon();
-            this._description = new global::explorer.Tree.NodeControls.NodeTextBox();
+            this.treeExplorer = new global::_explorer.Tree.TreeViewAdv();
+            this.clmName = new global::_explorer.Tree.TreeColumn();
+            this.clmDescription = new global::_explorer.Tree.TreeColumn();
+            this._checkbox = new global::_explorer.Tree.NodeControls.NodeCheckBox();
+            this._ico = new global::_explorer.Tree.NodeControls.NodeIcon();
+            this._name = new global::_explorer.Tree.NodeControls.NodeTextBox();
+            this.expandingIcon = new global::_explorer.Tree.NodeControls.ExpandingIcon();
+            this._description = new global::_explorer.Tree.NodeControls.NodeTextBox();
             this.menu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mRefresh = new System.Windows.Forms.ToolStripMenuItem();
             this.menu.SuspendLayout();
@@ -83,7 +83,7 @@ namespace DuplicateFileRemover.Controls.Steps
             this.treeExplorer.DefaultToolTipProvider = null;
             this.treeExplorer.DragDropMarkColor = System.Drawing.Color.Black;
             this.treeExplorer.FullRowSelect = true;
-            this.treeExplorer.GridLineStyle = ((global::explorer.Tree.GridLineStyle)((global::explorer.Tree.GridLineStyle.Horizontal | global::explorer.Tree.GridLineStyle.Vertical)));
+            this.treeExplorer.GridLineStyle = ((global::_explorer.Tree.GridLineStyle)((global::_explorer.Tree.GridLineStyle.Horizontal | global::_explorer.Tree.GridLineStyle.Vertical)));
             this.treeExplorer.LineColor = System.Drawing.SystemColors.ControlDark;
             this.treeExplorer.LoadOnDemand = true;
             this.treeExplorer.Location = new System.Drawing.Point(3, 0);
@@ -131,7 +131,7 @@ namespace DuplicateFileRemover.Controls.Steps
             this._ico.DataPropertyName = "Image";
             this._ico.LeftMargin = 5;
             this._ico.ParentColumn = this.clmName;
-            this._ico.ScaleMode = global::explorer.Tree.ImageScaleMode.Clip;
+            this._ico.ScaleMode = global::_explorer.Tree.ImageScaleMode.Clip;
             // 
             // _name
             // 
@@ -183,17 +183,17 @@ namespace DuplicateFileRemover.Controls.Steps
 
         #endregion
 
-        private global::explorer.Tree.TreeViewAdv treeExplorer;
+        private global::_explorer.Tree.TreeViewAdv treeExplorer;
         public System.Windows.Forms.ImageList explorerIcons;
-        private global::explorer.Tree.TreeColumn clmName;
+        private global::_explorer.Tree.TreeColumn clmName;
         public System.Windows.Forms.ImageList explorerCheckBoxes;
         public System.Windows.Forms.ImageList explorerTempIcons;
-        public global::explorer.Tree.NodeControls.NodeCheckBox _checkbox;
-        public global::explorer.Tree.NodeControls.NodeIcon _ico;
-        private global::explorer.Tree.NodeControls.NodeTextBox _name;
-        private global::explorer.Tree.NodeControls.ExpandingIcon expandingIcon;
-        private global::explorer.Tree.NodeControls.NodeTextBox _description;
-        private global::explorer.Tree.TreeColumn clmDescription;
+        public global::_explorer.Tree.NodeControls.NodeCheckBox _checkbox;
+        public global::_explorer.Tree.NodeControls.NodeIcon _ico;
+        private global::_explorer.Tree.NodeControls.NodeTextBox _name;
+        private global::_explorer.Tree.NodeControls.ExpandingIcon expandingIcon;
+        private global::_explorer.Tree.NodeControls.NodeTextBox _description;
+        private global::_explorer.Tree.TreeColumn clmDescription;
         private System.Windows.Forms.ContextMenuStrip menu;
         private System.Windows.Forms.ToolStripMenuItem mRefresh;
     }
