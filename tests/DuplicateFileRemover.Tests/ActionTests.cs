@@ -1,0 +1,134 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DfrLibrary;
+using DuplicateFileRemover.Controls.Steps;
+using Xunit;
+using static DuplicateFileRemover.Tests.App;
+
+namespace DuplicateFileRemover.Tests
+{
+    public class ActionTests
+    {
+        // Searches the folder by content; the copies that aren't the original come back marked.
+        private static GroupNode Duplicates(string dir)
+        {
+            return Search(dir, Settings.FindCriteria.FindIdenticalSource).GetGroups.Single();
+        }
+
+        private static void Press(string handler)
+        {
+            Ui(() => Call(Step<ucStepProgress>("stepprogress"), handler, null, System.EventArgs.Empty));
+        }
+
+        private static void Run(Action.SelecteAction action, GroupNode group, string folder)
+        {
+            var files = group.Files.Where(f => f.checkState == CheckState.Checked).ToList();
+            Ui(() => new ProgressForm(action, files, files.Count, folder, Step<ucStepProgress>("stepprogress").GetFileAnalize).ShowDialog(Main));
+        }
+
+        [Fact]
+        public void DeleteSendsTheMarkedCopyToTheTrash()
+        {
+            string dir = NewFolder();
+            Write(dir, "first.txt", "same", System.DateTime.Now.AddDays(-1));
+            string copy = Write(dir, "second.txt", "same");
+            GroupNode group = Duplicates(dir);
+
+            Press("btnDelete_MyClick");
+
+            Assert.False(File.Exists(copy));
+            Assert.True(File.Exists(Path.Combine(Home, ".local/share/Trash/files/second.txt")));
+            Assert.Equal(StatusNode.deleted, group.Files.Single(f => f.name == "second.txt").status);
+            Assert.Equal(1, group.DeleteCount);
+            Assert.Equal(4, Step<ucStepProgress>("stepprogress").GetFileAnalize.analizeResult.DeletedSize);
+        }
+
+        [Fact]
+        public void MoveRenamesOnANameClashAndCopyJoinsTheGroup()
+        {
+            string dir = NewFolder(), target = NewFolder();
+            Write(dir, "first.txt", "same", System.DateTime.Now.AddDays(-1));
+            string copy = Write(dir, "second.txt", "same");
+            Write(target, "second.txt", "already there");
+            GroupNode group = Duplicates(dir);
+            FileNode moved = group.Files.Single(f => f.name == "second.txt");
+
+            Run(Action.SelecteAction.move, group, target);
+
+            Assert.False(File.Exists(copy));
+            Assert.Equal("already there", File.ReadAllText(Path.Combine(target, "second.txt")));
+            Assert.Equal(new[] { "same" }, Directory.GetFiles(target).Where(f => !f.EndsWith("/second.txt")).Select(File.ReadAllText));
+            Assert.Equal(StatusNode.moved, moved.status);
+
+            string copies = NewFolder();
+            moved.checkState = CheckState.Checked;
+            Run(Action.SelecteAction.copy, group, copies);
+            Assert.True(File.Exists(Path.Combine(copies, moved.name)));
+            Assert.Equal(StatusNode.copyed, moved.status);
+            Assert.Equal(3, group.Files.Count);
+        }
+
+        [Fact]
+        public void HardLinkLeavesOneFileWithTwoNames()
+        {
+            string dir = NewFolder();
+            string first = Write(dir, "first.txt", "same", System.DateTime.Now.AddDays(-1));
+            string copy = Write(dir, "second.txt", "same");
+            GroupNode group = Duplicates(dir);
+            FileAnalize analize = Step<ucStepProgress>("stepprogress").GetFileAnalize;
+            Assert.False(analize.IFHardLink(first, copy));
+            try
+            {
+                // The button acts only while the criteria carry IgnoreHardlink.
+                Ui(() => Settings.settings.FindCriterias |= Settings.FindCriteria.IgnoreHardlink);
+                Press("btnHardLink_MyClick");
+            }
+            finally
+            {
+                Ui(() => Settings.settings.FindCriterias = Settings.FindCriteria.FindIdenticalSource);
+            }
+
+            Assert.True(analize.IFHardLink(first, copy));
+            Assert.Equal(StatusNode.HardLinked, group.Files.Single(f => f.name == "second.txt").status);
+            // A new search sees the link: the copy beside the original is marked as one.
+            GroupNode again = Duplicates(dir);
+            Assert.Equal(StatusNode.HardLinked, again.Files.Single(f => f != again.original).status);
+        }
+
+        [Fact]
+        public void AnUnregisteredCopyActsOnlyOnFilesUpTo1MiB()
+        {
+            string dir = NewFolder();
+            File.WriteAllBytes(Path.Combine(dir, "first.bin"), new byte[1024 * 1024 + 1]);
+            File.SetLastWriteTime(Path.Combine(dir, "first.bin"), System.DateTime.Now.AddDays(-1));
+            File.WriteAllBytes(Path.Combine(dir, "second.bin"), new byte[1024 * 1024 + 1]);
+            GroupNode group = Duplicates(dir);
+
+            Press("btnDelete_MyClick");
+
+            Assert.Equal(Settings.RegisterStatus.Unregistered, Settings.settings.registeredStatus);
+            Assert.True(File.Exists(Path.Combine(dir, "second.bin")));
+            Assert.Equal(0, group.DeleteCount);
+            Assert.EndsWith(string.Format(Constants.constants.ProgressFormTrial, Utils.SyzeToStr(1024 * 1024)),
+                File.ReadAllLines(Path.Combine(Application.StartupPath, "Duplicate File Remover.log")).Last());
+        }
+
+        [Fact]
+        public void TheReportHoldsTheGroups()
+        {
+            string dir = NewFolder();
+            string first = Write(dir, "first.txt", "same");
+            string copy = Write(dir, "second.txt", "same");
+            GroupNode group = Duplicates(dir);
+
+            Ui(() => Main.wizard.Step = 7);
+
+            string report = Field<string>(Main.report, "Template");
+            Assert.Contains(group.name, report);
+            Assert.Contains(first, report);
+            Assert.Contains(copy, report);
+        }
+    }
+}
