@@ -14,7 +14,8 @@ namespace DuplicateFileRemover.Tests
         [Fact]
         public void ChoosingCategoriesGivesTheExtensionsToSearch()
         {
-            Ui(() => Main.wizard.Step = 2);
+            // The tree is built when the step is entered moving forward.
+            Ui(() => { Main.wizard.Step = 0; Main.wizard.Step = 2; });
             var select = Step<ucStepSelectMode>("stepselectmode");
             var tree = Field<TreeViewAdv>(select, "treeSearchTypes");
             Func<string, Node> group = name => Ui(() => tree.Root.Children.Select(n => (Node)n.Tag).First(n => ((CategoryHelper.Group)n.Tag).name == name));
