@@ -22,7 +22,7 @@ namespace DuplicateFileRemover.Tests
         public static readonly string Home = Environment.GetEnvironmentVariable("HOME");
         public static readonly List<Type> Shown = new List<Type>();
         public static readonly Dictionary<Type, Func<Form, bool>> Answers = new Dictionary<Type, Func<Form, bool>>();
-        private static readonly HashSet<Form> answered = new HashSet<Form>();
+        private static readonly HashSet<Form> answered = new HashSet<Form>(), seen = new HashSet<Form>();
         private static volatile bool ready;
 
         public static MainForm Main { get { Launcher.Started(); return MainForm.mainform; } }
@@ -165,8 +165,9 @@ namespace DuplicateFileRemover.Tests
                         Func<Form, bool> answer;
                         // The start-up dialogs are shown from the main window's OnLoad, before its Shown.
                         if (MainForm.mainform != null && answered.Add(MainForm.mainform)) MainForm.mainform.Shown += (sender, e) => ready = true;
-                        if (!form.Visible || answered.Contains(form) || !Answers.TryGetValue(form.GetType(), out answer)) continue;
-                        lock (Shown) if (!Shown.Contains(form.GetType())) Shown.Add(form.GetType());
+                        if (!form.Visible) continue;
+                        if (seen.Add(form)) lock (Shown) Shown.Add(form.GetType());
+                        if (answered.Contains(form) || !Answers.TryGetValue(form.GetType(), out answer)) continue;
                         if ((bool)form.Invoke(answer, form)) answered.Add(form);
                     }
                 }
