@@ -24,6 +24,8 @@ namespace DuplicateFileRemover.Tests
         public static readonly Dictionary<Type, Func<Form, bool>> Answers = new Dictionary<Type, Func<Form, bool>>();
         private static readonly HashSet<Form> answered = new HashSet<Form>(), seen = new HashSet<Form>();
         private static volatile bool ready;
+        private static Exception failure;
+        private static readonly Dictionary<Form, IAsyncResult> pending = new Dictionary<Form, IAsyncResult>();
 
         public static MainForm Main { get { Launcher.Started(); return MainForm.mainform; } }
 
@@ -73,12 +75,17 @@ namespace DuplicateFileRemover.Tests
 
         public static void Ui(System.Action action)
         {
-            Main.Invoke(action);
+            Ui<object>(() => { action(); return null; });
         }
 
+        /// <summary>Runs on the window thread; a dialog left unanswered fails the test.</summary>
         public static T Ui<T>(Func<T> func)
         {
-            return (T)Main.Invoke(func);
+            if (!Main.InvokeRequired) return func();
+            IAsyncResult call = Main.BeginInvoke(func);
+            if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)))
+                throw Unanswered();
+            return (T)Main.EndInvoke(call);
         }
 
         public static void Wait(Func<bool> done, int seconds = 60)
@@ -86,9 +93,14 @@ namespace DuplicateFileRemover.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!(ready ? Ui(done) : done()))
             {
-                if (DateTime.Now > end) throw new TimeoutException(string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
+                if (DateTime.Now > end) throw Unanswered();
                 Thread.Sleep(50);
             }
+        }
+
+        private static TimeoutException Unanswered()
+        {
+            return new TimeoutException(string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)), failure);
         }
 
         public static T Field<T>(object target, string name)
@@ -168,11 +180,16 @@ namespace DuplicateFileRemover.Tests
                         if (!form.Visible) continue;
                         if (seen.Add(form)) lock (Shown) Shown.Add(form.GetType());
                         if (answered.Contains(form) || !Answers.TryGetValue(form.GetType(), out answer)) continue;
-                        if ((bool)form.Invoke(answer, form)) answered.Add(form);
+                        // An answer may open another dialog: it runs without this thread waiting.
+                        IAsyncResult call;
+                        if (!pending.TryGetValue(form, out call)) pending[form] = form.BeginInvoke(answer, form);
+                        else if (call.IsCompleted && pending.Remove(form) && (bool)form.EndInvoke(call)) answered.Add(form);
                     }
                 }
-                catch (InvalidOperationException)
+                catch (Exception e)
                 {
+                    // Shown with the next time-out.
+                    failure = e;
                 }
             }
         }

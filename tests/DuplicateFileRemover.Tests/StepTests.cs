@@ -38,7 +38,7 @@ namespace DuplicateFileRemover.Tests
             Ui(() => { Main.wizard.Step = 3; Main.wizard.Step = 4; });
             var settings = Step<ucStepSettings>("stepsettings");
             Func<string, CheckBox> box = name => Field<CheckBox>(settings, name);
-            Ui(() => { box("chbIdenticalContents").Checked = false; box("chbIdenticalNames").Checked = true; box("chbIdenticalSize").Checked = true; });
+            Ui(() => { box("chbIdenticalContents").Checked = box("chbusePlugins").Checked = false; box("chbIdenticalNames").Checked = true; box("chbIdenticalSize").Checked = true; });
             Assert.Equal(Settings.FindCriteria.FindIdenticalNames | Settings.FindCriteria.FindIdenticalSize, Settings.settings.FindCriterias);
             Assert.True(Ui(() => Main.btnNext.Enabled));
 
@@ -108,6 +108,44 @@ namespace DuplicateFileRemover.Tests
             Ui(() => { Main.StepTitle.SearchString = "D.TXT"; Call(Main.StepTitle, "OnSearchNeed"); });
             int row = Ui(() => Field<DataGridView>(progress, "dgFiles").SelectedRows[0].Index);
             Assert.Equal("d.txt", ((FileNode)analize.GetGlobalListFiles[row]).name);
+        }
+
+        [Fact]
+        public void TheSettingsDialogSavesAndReappliesTheRules()
+        {
+            string dir = NewFolder();
+            Write(dir, "long-name.txt", "same", DateTime.Now.AddDays(-3));
+            Write(dir, "b.txt", "same", DateTime.Now.AddDays(-1));
+            GroupNode group = Search(dir, Settings.FindCriteria.FindIdenticalSource).GetGroups.Single();
+            Assert.Equal("long-name.txt", group.original.name);
+            Settings s = Settings.settings;
+            var rules = s.WhichCopyItems;
+            try
+            {
+                // The shortest file name, moved to the top and ticked, now decides.
+                Answers[typeof(SettingsForm)] = form =>
+                {
+                    var list = Field<ListView>(form, "lvAutoDefineOriginals");
+                    ListViewItem filename = list.Items["filename"];
+                    filename.Checked = true;
+                    while (filename.Index > 0)
+                    {
+                        filename.Selected = true;
+                        Call(form, "buttonUp_Click", null, EventArgs.Empty);
+                    }
+                    Field<CheckBox>(form, "chbShowSplash").Checked = false;
+                    return Click(form, "btnOk");
+                };
+                Ui(() => new SettingsForm(SettingsForm.OpenPage.WhichCopy).ShowDialog(Main));
+                Assert.Equal("filename", s.WhichCopyItems[0].Name);
+                Assert.False(s.IsShowSplash);
+                Assert.Equal("b.txt", group.original.name);
+                Assert.Equal(CheckState.Checked, group.Files.Single(f => f.name == "long-name.txt").checkState);
+            }
+            finally
+            {
+                Ui(() => { s.WhichCopyItems = rules; s.IsShowSplash = true; });
+            }
         }
 
         [Fact]
