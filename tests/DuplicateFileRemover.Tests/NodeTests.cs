@@ -66,5 +66,16 @@ namespace DuplicateFileRemover.Tests
             Assert.Equal(string.Empty, group.Files[0].MD5HASH);
             Assert.Equal("/d", group.Files[0].path);
         }
+
+        [Fact]
+        public void SystemFoldersAreTheOnesThatExistInANewListEachTime()
+        {
+            var folders = new ExcludedFoldersClass(new string[0]);
+            var first = folders.GetSystem();
+            Assert.Contains(System.IO.Path.GetTempPath().TrimEnd('/'), first);
+            Assert.All(first, f => Assert.True(System.IO.Directory.Exists(f)));
+            first.Clear();
+            Assert.NotEmpty(folders.GetSystem());
+        }
     }
 }
