@@ -20,6 +20,7 @@ namespace DuplicateFileRemover.Tests
     public static class App
     {
         public static readonly string Home = Environment.GetEnvironmentVariable("HOME");
+        public const string NoUpdates = "http://127.0.0.1:9/update.txt";
         public static readonly List<Type> Shown = new List<Type>();
         public static readonly Dictionary<Type, Func<Form, bool>> Answers = new Dictionary<Type, Func<Form, bool>>();
         private static readonly HashSet<Form> answered = new HashSet<Form>(), seen = new HashSet<Form>();
@@ -41,6 +42,8 @@ namespace DuplicateFileRemover.Tests
                 if (Directory.Exists(Path.Combine(Home, ".mono"))) Directory.Delete(Path.Combine(Home, ".mono"), true);
                 if (Directory.Exists(Path.Combine(Home, ".local"))) Directory.Delete(Path.Combine(Home, ".local"), true);
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+                // The update check at start asks this machine, where nothing answers.
+                RegisterHelper.Save("", "UpdatePage", NoUpdates);
                 Answers[typeof(CommonLibrary.LangForm)] = f => Click(f, "btnOk");
                 Answers[typeof(Trial)] = f => Click(f, "btnContinue");
                 Answers[typeof(customMessageBox)] = f => Click(f, "btnOk");

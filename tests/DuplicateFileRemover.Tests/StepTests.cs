@@ -186,8 +186,7 @@ namespace DuplicateFileRemover.Tests
             finally
             {
                 listener.Stop();
-                using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Settings.RegistryPath, true))
-                    key.DeleteValue("UpdatePage");
+                RegisterHelper.Save("", "UpdatePage", NoUpdates);
             }
         }
     }
