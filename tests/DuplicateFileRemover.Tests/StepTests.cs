@@ -149,6 +149,24 @@ namespace DuplicateFileRemover.Tests
         }
 
         [Fact]
+        public void TheFinishPageClearsTheLogAndStartsANewSearch()
+        {
+            string dir = NewFolder();
+            Write(dir, "a.txt", "same");
+            Write(dir, "b.txt", "same");
+            Search(dir, Settings.FindCriteria.FindIdenticalSource);
+            Ui(() => Main.wizard.Step = 7);
+            var finished = Field<ucStepFinished>(Main.wizard, "stepfinished");
+
+            Ui(() => Call(finished, "lnkClearLog_LinkClicked", null, null));
+            Assert.Equal("", File.ReadAllText(Path.Combine(Application.StartupPath, "Duplicate File Remover.log")));
+
+            // An unregistered copy goes by the registration step again.
+            Ui(() => Call(finished, "clNewTask_Click", null, EventArgs.Empty));
+            Assert.IsType<ucStepRegistration>(Ui(() => Main.panelContainer.Controls[0]));
+        }
+
+        [Fact]
         public void AKeyIsRefusedWithoutTheLicenceHelper()
         {
             var registration = Field<ucStepRegistration>(Main.wizard, "stepregistration");
