@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DuplicateFileRemover.Controls.Steps;
 using Xunit;
@@ -24,6 +25,26 @@ namespace DuplicateFileRemover.Tests
             Assert.IsType<ucStepSelectMode>(App.Ui(() => main.panelContainer.Controls[0]));
             App.Ui(() => main.btnBack.PerformClick());
             Assert.Equal(1, main.wizard.Step);
+        }
+
+        [Fact]
+        public void CloseAsksAndSavesTheSettingsEvenWhenCancelled()
+        {
+            int asked = App.Shown.Count(t => t == typeof(customMessageBox));
+            App.Answers[typeof(customMessageBox)] = f => App.Click(f, "btnCancel");
+            try
+            {
+                App.Ui(() => { Settings.settings.SizeFilterValue = 42; App.Main.btnClose.PerformClick(); });
+                Assert.True(App.Ui(() => App.Main.Visible));
+                Assert.Equal(asked + 1, App.Shown.Count(t => t == typeof(customMessageBox)));
+                using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Settings.RegistryPath))
+                    Assert.Equal("42", key.GetValue("SizeFilterValue").ToString());
+            }
+            finally
+            {
+                App.Answers[typeof(customMessageBox)] = f => App.Click(f, "btnOk");
+                App.Ui(() => Settings.settings.SizeFilterValue = 0);
+            }
         }
     }
 }
