@@ -196,7 +196,7 @@ namespace DuplicateFileRemover
                             case DuplicateFileRemover.Action.SelecteAction.delete: DeleteFile(item); break;
                             case DuplicateFileRemover.Action.SelecteAction.move: MoveFile(item, fileNode); break;
                             case DuplicateFileRemover.Action.SelecteAction.copy: CopyFile(item, fileNode); break;
-                            case DuplicateFileRemover.Action.SelecteAction.hardlink: HardLinkedFile(item, fileNode); break;
+                            case DuplicateFileRemover.Action.SelecteAction.hardlink: HardLinkedFile(item, fileNode.group.original); break;
                         }
                         if (item.isok)
                             item.status = Constants.constants.ProgressFormCompleted;
@@ -442,15 +442,15 @@ namespace DuplicateFileRemover
                     }
                     else
                     {
-                        // The dialog is shown only while fileexistsaction is Rename. Skip resets
-                        // it, so the next clash asks again. SkipAll keeps it, so later clashes in
-                        // this run are skipped without asking.
+                        // The dialog is shown only while fileexistsaction is Rename. Skip and
+                        // Autorename reset it, so the next clash asks again. SkipAll keeps it, so
+                        // later clashes in this run are skipped without asking.
                         if (fileexistsaction == FileExistsAction.Rename)
                             UserAction(CMFolder, name);
                         switch ((fileexistsaction))
                         {
                             case FileExistsAction.AutorenameAll: autorename = true; break;
-                            case FileExistsAction.Autorename: singleAutorenameFile = true; break;
+                            case FileExistsAction.Autorename: singleAutorenameFile = true; fileexistsaction = FileExistsAction.Rename; break;
                             case FileExistsAction.Skip:
                                 item.isok = false;
                                 item.status = Constants.constants.ProgressFormSkipped;
@@ -511,7 +511,7 @@ namespace DuplicateFileRemover
                         switch ((fileexistsaction))
                         {
                             case FileExistsAction.AutorenameAll: autorename = true; break;
-                            case FileExistsAction.Autorename: singleAutorenameFile = true; break;
+                            case FileExistsAction.Autorename: singleAutorenameFile = true; fileexistsaction = FileExistsAction.Rename; break;
                             case FileExistsAction.Skip:
                                 item.isok = false;
                                 item.status = Constants.constants.ProgressFormSkipped;
@@ -578,8 +578,9 @@ namespace DuplicateFileRemover
             {
                 string hardfilename = original.fullName;
                 string hardvict = item.path + Path.DirectorySeparatorChar + item.name;
-                // Hard linking needs another file to link to. It takes the last non-deleted group
-                // member whose path differs from this one, searching from the end.
+                // The duplicate is linked to its group's original. When the original itself is
+                // marked, it takes the last non-deleted group member whose path differs from this
+                // one, searching from the end.
                 if(hardvict == original.fullName)
                     for (int i = original.group.Files.Count - 1; i >= 0; i--)
                     {

@@ -51,31 +51,38 @@ namespace DuplicateFileRemover.Tests
             string dir = NewFolder(), target = NewFolder();
             Write(dir, "first.txt", "same", System.DateTime.Now.AddDays(-1));
             string copy = Write(dir, "second.txt", "same");
+            string third = Write(dir, "third.txt", "same");
             Write(target, "second.txt", "already there");
+            Write(target, "third.txt", "already there");
             GroupNode group = Duplicates(dir);
             FileNode moved = group.Files.Single(f => f.name == "second.txt");
+            int asked = Shown.Count(t => t == typeof(FileExistsForm));
 
             Run(Action.SelecteAction.move, group, target);
 
-            Assert.False(File.Exists(copy));
+            Assert.False(File.Exists(copy) || File.Exists(third));
             Assert.Equal("already there", File.ReadAllText(Path.Combine(target, "second.txt")));
-            Assert.Equal(new[] { "same" }, Directory.GetFiles(target).Where(f => !f.EndsWith("/second.txt")).Select(File.ReadAllText));
+            Assert.Equal("already there", File.ReadAllText(Path.Combine(target, "third.txt")));
+            Assert.Equal(new[] { "same", "same" }, Directory.GetFiles(target).Where(f => !f.EndsWith("/second.txt") && !f.EndsWith("/third.txt")).Select(File.ReadAllText));
             Assert.Equal(StatusNode.moved, moved.status);
+            // "Auto rename" renames one file: the next clash asks again.
+            Assert.Equal(asked + 2, Shown.Count(t => t == typeof(FileExistsForm)));
 
             string copies = NewFolder();
             moved.checkState = CheckState.Checked;
             Run(Action.SelecteAction.copy, group, copies);
             Assert.True(File.Exists(Path.Combine(copies, moved.name)));
             Assert.Equal(StatusNode.copyed, moved.status);
-            Assert.Equal(3, group.Files.Count);
+            Assert.Equal(4, group.Files.Count);
         }
 
         [Fact]
-        public void HardLinkLeavesOneFileWithTwoNames()
+        public void HardLinkLeavesOneFileWithThreeNames()
         {
             string dir = NewFolder();
             string first = Write(dir, "first.txt", "same", System.DateTime.Now.AddDays(-1));
-            string copy = Write(dir, "second.txt", "same");
+            string copy = Write(dir, "b/first.txt", "same");
+            string other = Write(dir, "c/first.txt", "same");
             GroupNode group = Duplicates(dir);
             FileAnalize analize = Step<ucStepProgress>("stepprogress").GetFileAnalize;
             Assert.False(analize.IFHardLink(first, copy));
@@ -90,11 +97,12 @@ namespace DuplicateFileRemover.Tests
                 Ui(() => Settings.settings.FindCriterias = Settings.FindCriteria.FindIdenticalSource);
             }
 
-            Assert.True(analize.IFHardLink(first, copy));
-            Assert.Equal(StatusNode.HardLinked, group.Files.Single(f => f.name == "second.txt").status);
-            // A new search sees the link: the copy beside the original is marked as one.
+            // Each copy is linked to the original, not to another copy.
+            Assert.True(analize.IFHardLink(first, copy) && analize.IFHardLink(first, other));
+            Assert.All(group.Files.Where(f => f.fullName != first), f => Assert.Equal(StatusNode.HardLinked, f.status));
+            // A new search sees the links: the copies beside the original are marked as such.
             GroupNode again = Duplicates(dir);
-            Assert.Equal(StatusNode.HardLinked, again.Files.Single(f => f != again.original).status);
+            Assert.All(again.Files.Where(f => f != again.original), f => Assert.Equal(StatusNode.HardLinked, f.status));
         }
 
         [Fact]
