@@ -20,7 +20,7 @@ namespace DuplicateFileRemover
         #region static
         public static bool IsJapanVersion { get; set; }
         // HomePage is a bare host: most of its callers put "http://" in front. The other pages are
-        // full addresses, as most of theirs open them as they are.
+        // full addresses, which their callers open as they are.
         public static string HomePage = "www.product-site.example";
         public static string ProgrammOrderPage = "http://www.product-site.example/order";
         public static string ProgrammSupportPage = "http://www.product-site.example/support";

@@ -49,6 +49,26 @@ namespace DuplicateFileRemover.Tests
         }
 
         [Fact]
+        public void TheCollectCountdownEndsWhenTheStepIsLeft()
+        {
+            string dir = NewFolder();
+            Write(dir, "a.txt", "a");
+            var populate = Step<ucStepPopulate>("steppopulate");
+            Func<bool> counting = () => Field<System.Windows.Forms.Timer>(populate, "nextStepTimer").Enabled;
+
+            // Stop starts the countdown and goes back: the user stays on step 4.
+            Collect(dir);
+            Ui(() => Call(populate, "btnStop_Click", null, EventArgs.Empty));
+            Assert.Equal(4, Main.wizard.Step);
+            Assert.False(Ui(counting));
+
+            Collect(dir);
+            Assert.True(Ui(counting));
+            Ui(() => Main.wizard.Step = 6);
+            Assert.False(Ui(counting));
+        }
+
+        [Fact]
         public void TheFiltersDialogSavesItsPages()
         {
             Settings s = Settings.settings;

@@ -145,6 +145,8 @@ namespace DuplicateFileRemover.Controls.Steps
             this.tbStatistica.Text = Constants.constants.StepPopulateTabExt;
             this.tbSkipped.Text = Constants.constants.StepPopulateTabSkipped;
             nextStepTimer.Tick += new EventHandler(nextStepTimer_Tick);
+            // The countdown lives only while this page shows: leaving it (Next, Back, Stop) ends it.
+            ParentChanged += delegate { if (Parent == null) nextStepTimer.Stop(); };
         }
 
         private void SetStatus(bool IsProgress)

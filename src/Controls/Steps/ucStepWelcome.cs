@@ -40,14 +40,14 @@ namespace DuplicateFileRemover.Controls.Steps
         }
 
         /// <summary>
-        /// The URL is built the same way as the home page link, with the same query.
+        /// The support page is a full address; it takes the same query as the home page link.
         /// </summary>
         private void welcomeSupportPageLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (Settings.IsJapanVersion)
-                CommonLibrary.Utils.SafeProcessStart(string.Format("http://{0}", Settings.ProgrammSupportPage));
+                CommonLibrary.Utils.SafeProcessStart(string.Format("{0}", Settings.ProgrammSupportPage));
             else
-                CommonLibrary.Utils.SafeProcessStart(string.Format("http://{0}?event1=DuplicateFileRemover&event2=Application&event3=welcomeStep", Settings.ProgrammSupportPage)); 
+                CommonLibrary.Utils.SafeProcessStart(string.Format("{0}?event1=DuplicateFileRemover&event2=Application&event3=welcomeStep", Settings.ProgrammSupportPage)); 
         }
     }
 }
