@@ -9,6 +9,7 @@ using DuplicateFileRemover.Controls.Steps;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: DuplicateFileRemover.Tests.App.Started]
 
 namespace DuplicateFileRemover.Tests
 {
@@ -29,6 +30,12 @@ namespace DuplicateFileRemover.Tests
         private static readonly Dictionary<Form, IAsyncResult> pending = new Dictionary<Form, IAsyncResult>();
 
         public static MainForm Main { get { Launcher.Started(); return MainForm.mainform; } }
+
+        /// <summary>Starts the program before every test, whichever runs first, so a test may set answers or read the settings before it acts.</summary>
+        public class StartedAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+        {
+            public override void Before(MethodInfo methodUnderTest) { Launcher.Started(); }
+        }
 
         // Started apart from App's own statics, which the answering thread reads.
         private static class Launcher
