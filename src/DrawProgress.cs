@@ -148,8 +148,8 @@ namespace DuplicateFileRemover
         private void DrawShadow(DataGridViewCellPaintingEventArgs e)
         {
             Rectangle Area = new Rectangle(e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Width, e.CellBounds.Height / 4);
-            System.Drawing.Drawing2D.LinearGradientBrush cellBrush = new System.Drawing.Drawing2D.LinearGradientBrush(Area, Color.FromArgb(25, Color.Black), Color.Transparent, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
-            e.Graphics.FillRectangle(cellBrush, Area);
+            using (System.Drawing.Drawing2D.LinearGradientBrush cellBrush = new System.Drawing.Drawing2D.LinearGradientBrush(Area, Color.FromArgb(25, Color.Black), Color.Transparent, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                e.Graphics.FillRectangle(cellBrush, Area);
         }
 
         /// <summary>
@@ -182,7 +182,8 @@ namespace DuplicateFileRemover
                 LightColor = fileSelectedBg;
             }
 
-            e.Graphics.FillRectangle(new SolidBrush(LightColor), e.CellBounds);
+            using (SolidBrush brush = new SolidBrush(LightColor))
+                e.Graphics.FillRectangle(brush, e.CellBounds);
             // Only the description column gets a grey overlay with side borders, and only when the
             // preview text is not blank. A preview image alone does not add the overlay.
             if (e.ColumnIndex == 1)
@@ -191,7 +192,8 @@ namespace DuplicateFileRemover
                     {
                         // The overlay is more opaque on a selected row (150 to 200 alpha, against
                         // 40 to 60), so it still shows against the sky-blue selection.
-                        e.Graphics.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, Color.FromArgb(IsSelected ? 150 : 40, Color.Gray), Color.FromArgb(IsSelected ? 200 : 60, Color.Gray), System.Drawing.Drawing2D.LinearGradientMode.Vertical), e.CellBounds);
+                        using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, Color.FromArgb(IsSelected ? 150 : 40, Color.Gray), Color.FromArgb(IsSelected ? 200 : 60, Color.Gray), System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                            e.Graphics.FillRectangle(brush, e.CellBounds);
                         e.Graphics.DrawLine(IsSelected ? Pens.Gray : Pens.Silver, e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Left, e.CellBounds.Top + e.CellBounds.Height - 2);
                         e.Graphics.DrawLine(IsSelected ? Pens.Gray : Pens.Silver, e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top, e.CellBounds.Left + e.CellBounds.Width - 1, e.CellBounds.Top + e.CellBounds.Height - 2);
                     }
@@ -200,7 +202,8 @@ namespace DuplicateFileRemover
             DrawShadow(e);
 
             // =========== draw bottom line ========================
-            e.Graphics.DrawLine(new Pen(IsSelected? fileSelectedLine : fileLineLight), e.CellBounds.Left, e.CellBounds.Top + e.CellBounds.Height - 1, e.CellBounds.Left + e.CellBounds.Width, e.CellBounds.Top + e.CellBounds.Height - 1);
+            using (Pen pen = new Pen(IsSelected? fileSelectedLine : fileLineLight))
+                e.Graphics.DrawLine(pen, e.CellBounds.Left, e.CellBounds.Top + e.CellBounds.Height - 1, e.CellBounds.Left + e.CellBounds.Width, e.CellBounds.Top + e.CellBounds.Height - 1);
         }
         /// <summary>
         /// First column of a file row: a horizontal gradient from the status colour (dark on the
@@ -232,9 +235,13 @@ namespace DuplicateFileRemover
                 LightColor = fileSelectedBg;
             }
             
-            Pen BottomColor = new Pen(new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, IsSelected? fileSelectedLine : fileLineDark, IsSelected? fileSelectedLine : fileLineLight, System.Drawing.Drawing2D.LinearGradientMode.Horizontal),1);
-            e.Graphics.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, DarkColor, LightColor, System.Drawing.Drawing2D.LinearGradientMode.Horizontal), e.CellBounds);
-            e.Graphics.DrawLine(BottomColor, e.CellBounds.Left, e.CellBounds.Top + e.CellBounds.Height - 1, e.CellBounds.Left + e.CellBounds.Width, e.CellBounds.Top + e.CellBounds.Height - 1);
+            using (System.Drawing.Drawing2D.LinearGradientBrush lineBrush = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, IsSelected? fileSelectedLine : fileLineDark, IsSelected? fileSelectedLine : fileLineLight, System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
+            using (Pen BottomColor = new Pen(lineBrush, 1))
+            using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, DarkColor, LightColor, System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
+            {
+                e.Graphics.FillRectangle(brush, e.CellBounds);
+                e.Graphics.DrawLine(BottomColor, e.CellBounds.Left, e.CellBounds.Top + e.CellBounds.Height - 1, e.CellBounds.Left + e.CellBounds.Width, e.CellBounds.Top + e.CellBounds.Height - 1);
+            }
             
             // ============ draw shadow for all cells with text ==========
             DrawShadow(e);
@@ -308,18 +315,20 @@ namespace DuplicateFileRemover
         /// </summary>
         private void DrawDotLine(DataGridViewCellPaintingEventArgs e, List<BaseNode> GlobalListFiles)
         {
-            Pen p = new Pen(dotLineColor, 1);
-            p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-            int CellHeight = e.CellBounds.Height;
-            // For the last file of a group (the list ends, or the next row is a group header), the
-            // vertical line stops at mid-height, which makes an "L" corner instead of running on.
-            if (e.RowIndex + 1 >= GlobalListFiles.Count)
-                CellHeight = e.CellBounds.Height / 2;
-            else
-                if (GlobalListFiles[e.RowIndex + 1] is GroupNode)
+            using (Pen p = new Pen(dotLineColor, 1))
+            {
+                p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+                int CellHeight = e.CellBounds.Height;
+                // For the last file of a group (the list ends, or the next row is a group header), the
+                // vertical line stops at mid-height, which makes an "L" corner instead of running on.
+                if (e.RowIndex + 1 >= GlobalListFiles.Count)
                     CellHeight = e.CellBounds.Height / 2;
-            e.Graphics.DrawLine(p, e.CellBounds.Left + 11, e.CellBounds.Top, e.CellBounds.Left + 11, e.CellBounds.Top + CellHeight);
-            e.Graphics.DrawLine(p, e.CellBounds.Left + 11, e.CellBounds.Top + e.CellBounds.Height / 2, e.CellBounds.Left + 25, e.CellBounds.Top + e.CellBounds.Height / 2);
+                else
+                    if (GlobalListFiles[e.RowIndex + 1] is GroupNode)
+                        CellHeight = e.CellBounds.Height / 2;
+                e.Graphics.DrawLine(p, e.CellBounds.Left + 11, e.CellBounds.Top, e.CellBounds.Left + 11, e.CellBounds.Top + CellHeight);
+                e.Graphics.DrawLine(p, e.CellBounds.Left + 11, e.CellBounds.Top + e.CellBounds.Height / 2, e.CellBounds.Left + 25, e.CellBounds.Top + e.CellBounds.Height / 2);
+            }
         }
 
         /// <summary>
@@ -328,9 +337,11 @@ namespace DuplicateFileRemover
         /// </summary>
         private void DrawGroupCheckBox(DataGridViewCellPaintingEventArgs e, CheckState checkState, bool isfullremooved)
         {
-            Pen p = new Pen(dotLineColor, 1);
-            p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-            e.Graphics.DrawLine(p, e.CellBounds.Left + 11, e.CellBounds.Top + 12, e.CellBounds.Left + 11, e.CellBounds.Top + 12 + e.CellBounds.Height);
+            using (Pen p = new Pen(dotLineColor, 1))
+            {
+                p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+                e.Graphics.DrawLine(p, e.CellBounds.Left + 11, e.CellBounds.Top + 12, e.CellBounds.Left + 11, e.CellBounds.Top + 12 + e.CellBounds.Height);
+            }
             // A fully removed group shows the deleted icon whatever its check state is.
             if (isfullremooved)
                 e.Graphics.DrawImage(Settings.settings.deletedFile, e.CellBounds.Left + 5, e.CellBounds.Top + 6);
@@ -359,10 +370,12 @@ namespace DuplicateFileRemover
             // The white fill comes first so that any transparency in the gradient colours blends
             // over white and not over stale pixels.
             e.Graphics.FillRectangle(Brushes.White, e.CellBounds);
-            e.Graphics.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush(newCellBounds, IsSelected ? groupSelectedBgTop : groupHeaderTop, IsSelected ? groupSelectedBgBottom : groupHeaderBottom, System.Drawing.Drawing2D.LinearGradientMode.Vertical), newCellBounds);
+            using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(newCellBounds, IsSelected ? groupSelectedBgTop : groupHeaderTop, IsSelected ? groupSelectedBgBottom : groupHeaderBottom, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                e.Graphics.FillRectangle(brush, newCellBounds);
 
             // ======== bottom line =============
-            e.Graphics.DrawLine(new Pen(IsSelected ? groupSelectedHeaderLine : groupHeaderLine), newCellBounds.Left, newCellBounds.Top + newCellBounds.Height - 1, newCellBounds.Left + newCellBounds.Width, newCellBounds.Top + newCellBounds.Height - 1);
+            using (Pen pen = new Pen(IsSelected ? groupSelectedHeaderLine : groupHeaderLine))
+                e.Graphics.DrawLine(pen, newCellBounds.Left, newCellBounds.Top + newCellBounds.Height - 1, newCellBounds.Left + newCellBounds.Width, newCellBounds.Top + newCellBounds.Height - 1);
 
             // =================== group icon ==============
             switch (e.ColumnIndex)

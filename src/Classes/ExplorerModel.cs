@@ -156,7 +156,10 @@ namespace DuplicateFileRemover.Classes
                 }
                 else
                 {
-                    this.AddCheck(node.Tag.ToString());
+                    if (node.CheckState == CheckState.Checked)
+                        this.AddCheck(node.Tag.ToString());
+                    else
+                        this.RemoveCheck(node.Tag.ToString());
                     checkParent(node);
                     checkChild(node);
                 }
@@ -245,10 +248,12 @@ namespace DuplicateFileRemover.Classes
                 Win32Functions.SHFILEINFO fileInfo = new Win32Functions.SHFILEINFO();
                 hIcon = Win32Functions.SHGetFileInfo(Filename, 0, ref fileInfo,
   (uint)Marshal.SizeOf(fileInfo), (uint)Win32Functions.SHGFI_ICON | (uint)Win32Functions.SHGFI_SMALLICON);
-                System.Drawing.Icon ico = System.Drawing.Icon.FromHandle(fileInfo.hIcon);
-                System.Drawing.Bitmap InstallBmp = ico.ToBitmap();
-                Bitmap bmpn = new Bitmap(InstallBmp, 16, 16);
-                return bmpn;
+                using (System.Drawing.Icon ico = System.Drawing.Icon.FromHandle(fileInfo.hIcon))
+                using (System.Drawing.Bitmap InstallBmp = ico.ToBitmap())
+                {
+                    Bitmap bmpn = new Bitmap(InstallBmp, 16, 16);
+                    return bmpn;
+                }
 
             }
             catch (Exception err)

@@ -68,6 +68,19 @@ namespace DuplicateFileRemover.Tests
         }
 
         [Fact]
+        public void CollectingCountsEachFileUnderItsType()
+        {
+            string dir = NewFolder();
+            Write(dir, "a.txt", "a");
+            Write(dir, "sub/big.bin", new string('b', 100));
+            Collect(dir);
+            var populate = Step<ucStepPopulate>("steppopulate");
+            // A refresh sorts the types by size between two files of a scan; the next .txt still counts as .txt.
+            Ui(() => { Call(populate, "AddExtToStat", new System.IO.FileInfo(Write(dir, "b.txt", "b"))); Call(populate, "UpdateThis"); });
+            Assert.StartsWith(Constants.constants.StepPopulateLblMostFiles + " 'txt' [2]", Ui(() => Field<System.Windows.Forms.Label>(populate, "lblMostFiles").Text));
+        }
+
+        [Fact]
         public void ScanGroupsByContentBySizeAndByName()
         {
             string dir = NewFolder();

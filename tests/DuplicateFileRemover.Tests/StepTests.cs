@@ -30,6 +30,12 @@ namespace DuplicateFileRemover.Tests
             Assert.True(Ui(() => Main.btnNext.Enabled));
             Ui(() => Main.wizard.Step = 4);
             Assert.Equal(new[] { dir }, Settings.settings.FoldersForScan);
+
+            // A click on the partly ticked parent clears it: the parent is not left among the ticked folders.
+            Ui(() => Main.wizard.Step = 3);
+            var parent = (MyNode)Ui(() => tree.AllNodes.Select(n => n.Tag).Cast<MyNode>().Single(n => n.Tag.ToString() == Path.GetDirectoryName(dir)));
+            Ui(() => { parent.CheckState = CheckState.Unchecked; Call(tree.Model, "ChangeNodeCheck", parent); });
+            Assert.DoesNotContain(Path.GetDirectoryName(dir), Ui(() => (List<string>)tree.Model.GetType().GetProperty("CheckedNodes").GetValue(tree.Model)));
         }
 
         [Fact]
@@ -46,6 +52,13 @@ namespace DuplicateFileRemover.Tests
             Assert.Equal(0, (int)Settings.settings.FindCriterias);
             Assert.False(Ui(() => Main.btnNext.Enabled));
             Ui(() => box("chbIdenticalContents").Checked = true);
+
+            // A settings change shows the criteria in the boxes and keeps them as they were.
+            var criteria = Settings.FindCriteria.FindIdenticalNames | Settings.FindCriteria.FindIdenticalSize;
+            Ui(() => { Settings.settings.FindCriterias = criteria; Settings.SettingsChangedEnable(); });
+            Assert.Equal(criteria, Settings.settings.FindCriterias);
+            Assert.False(Ui(() => box("chbIdenticalContents").Checked));
+            Ui(() => { box("chbIdenticalNames").Checked = box("chbIdenticalSize").Checked = false; box("chbIdenticalContents").Checked = true; });
         }
 
         [Fact]
@@ -102,7 +115,7 @@ namespace DuplicateFileRemover.Tests
         [Fact]
         public void TheMenusMarkSortAndTheAssistantMarksAFolder()
         {
-            string root = NewFolder(), dir = Path.Combine(root, "dir"), other = Path.Combine(root, "other");
+            string root = NewFolder(), dir = Path.Combine(root, "dir"), other = Path.Combine(root, "dir2");
             Write(dir, "b.txt", "one");
             Write(other, "a.txt", "one");
             Write(dir, "c.txt", "two");
@@ -119,6 +132,17 @@ namespace DuplicateFileRemover.Tests
             FileNode b = analize.GetGroups.SelectMany(g => g.Files).Single(f => f.name == "b.txt");
             Ui(() => Call(progress, "CheckFile", b, CheckState.Checked, false));
             Assert.Equal(new[] { "b.txt", "c.txt" }, analize.GetGroups.SelectMany(g => g.Files).Where(f => f.checkState == CheckState.Checked).Select(f => f.name).OrderBy(n => n));
+
+            // "This folder and its subfolders" leaves a sibling folder whose name starts the same.
+            Ui(() => Call(progress, "mUncheckAll_Click", null, EventArgs.Empty));
+            Answers[typeof(CheckHelperForm)] = f => { Field<RadioButton>(f, "rbIncluded").Checked = true; return Click(f, "btnOk"); };
+            Ui(() => Call(progress, "CheckFile", b, CheckState.Checked, false));
+            Assert.Equal(new[] { "b.txt", "c.txt" }, analize.GetGroups.SelectMany(g => g.Files).Where(f => f.checkState == CheckState.Checked).Select(f => f.name).OrderBy(n => n));
+
+            // A menu button turned into a separator and back gets its drop-down arrow again.
+            var sort = Field<Controls.Steps.ProgressControls.ucMenuButton>(progress, "btnSort");
+            Ui(() => { sort.IsSeparator = true; sort.IsSeparator = false; });
+            Assert.True(Ui(() => sort.ShowDropDown));
 
             Ui(() => Call(progress, "mSortName_Click", null, EventArgs.Empty));
             Assert.Equal(Settings.SortType.byName, Settings.settings.SortTypeFile);

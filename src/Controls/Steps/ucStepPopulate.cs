@@ -58,11 +58,11 @@ namespace DuplicateFileRemover.Controls.Steps
         {
             public Extension(FileInfo info)
             {
-                count = 1;
-                size = info.Length;
                 ext = info.Extension;
                 if (ext.Length > 0)
                     if (ext[0] == '.') ext = ext.Remove(0, 1);
+                count = 1;
+                size = info.Length;
                 ico = MainForm.mainform.categoryHelper.GetPic(ext);
             }
 
@@ -107,7 +107,7 @@ namespace DuplicateFileRemover.Controls.Steps
         }
         #endregion
         private bool CancellationPending = false;
-        private Dictionary<string, int> extensionsStatistic = null;
+        private Dictionary<string, Extension> extensionsStatistic = null;
         private List<Extension> extensionsStatisticList = null;
         
         #region Класс для двойной буферизации
@@ -244,7 +244,7 @@ namespace DuplicateFileRemover.Controls.Steps
             lvSkipped.Update();
             updater.Start();
             CancellationPending = false;
-            extensionsStatistic = new Dictionary<string, int>();
+            extensionsStatistic = new Dictionary<string, Extension>();
             time = DateTime.Now.Ticks;
             IsCompleted = false;
             worker = new Thread(new ThreadStart(worker_DoWork));
@@ -296,10 +296,12 @@ namespace DuplicateFileRemover.Controls.Steps
             lblMostSpace.Text = String.Format("{0}: '{1}' [{2}]",Constants.constants.StepPopulateLblMostSpace, maximumSizeExt, Utils.SyzeToStr(maxsize));
             lblFiltered.Text = String.Format("{0} {1},", Constants.constants.StepPopulateLblFiltered, filteredCount);
             lblErrors.Text = String.Format("{0} {1}", Constants.constants.StepPopulateLblAccessErrors, errorsCount);
-            extensionsStatisticList.Sort(delegate(Extension ext1, Extension ext2)
-            {
-                return ext2.size.CompareTo(ext1.size);
-            });
+            // The scan adds types on its own thread while this sorts them.
+            lock (extensionsStatisticList)
+                extensionsStatisticList.Sort(delegate(Extension ext1, Extension ext2)
+                {
+                    return ext2.size.CompareTo(ext1.size);
+                });
            
             lvStatistic.VirtualListSize = extensionsStatisticList.Count;
             lvStatistic.Invalidate();
@@ -317,6 +319,8 @@ namespace DuplicateFileRemover.Controls.Steps
 
         private void worker_RunWorkerCompleted()
         {
+            // A page disposed during the scan (the window closed) has nothing left to show.
+            if (IsDisposed || Disposing) return;
             if (this.InvokeRequired)
             {
                 worker_RunWorkerCompletedDelegate call = new worker_RunWorkerCompletedDelegate(worker_RunWorkerCompleted);
@@ -690,14 +694,16 @@ namespace DuplicateFileRemover.Controls.Steps
         {
             if (extensionsStatistic.ContainsKey(info.Extension))
             {
-                int id = extensionsStatistic[info.Extension];
-                extensionsStatisticList[id].count++;
-                extensionsStatisticList[id].size += info.Length;
+                Extension extension = extensionsStatistic[info.Extension];
+                extension.count++;
+                extension.size += info.Length;
             }
             else
             {
-                extensionsStatisticList.Add(new Extension(info));
-                extensionsStatistic[info.Extension] = extensionsStatisticList.Count - 1;
+                Extension extension = new Extension(info);
+                lock (extensionsStatisticList)
+                    extensionsStatisticList.Add(extension);
+                extensionsStatistic[info.Extension] = extension;
             }
         }
 
@@ -748,7 +754,8 @@ namespace DuplicateFileRemover.Controls.Steps
             int percent = (int)(100 * ext.count/mx);
             if (percent == 0) percent = 1;
             Rectangle r = new Rectangle(e.Bounds.Left + 2, e.Bounds.Top + 2, percent, e.Bounds.Height - 4);
-            e.Graphics.FillRectangle(GetBrush(percent,r),r);
+            using (Brush brush = GetBrush(percent, r))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawString(ext.count.ToString(), lvStatistic.Font, Brushes.Black,
                                   new Rectangle(e.Bounds.Left + 2 + percent + 5, e.Bounds.Top + 2, e.Bounds.Width - (5 + percent - 4), e.Bounds.Height - 4));
         }
@@ -761,7 +768,8 @@ namespace DuplicateFileRemover.Controls.Steps
             int percent = (int)((100 * tst) / mx);
             if (percent == 0) percent = 1;
             Rectangle r = new Rectangle(e.Bounds.Left + 2, e.Bounds.Top + 2, percent, e.Bounds.Height - 4);
-            e.Graphics.FillRectangle(GetBrush(percent,r), r);
+            using (Brush brush = GetBrush(percent, r))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawString(Utils.SyzeToStr(ext.size), lvStatistic.Font, Brushes.Black, new Rectangle(e.Bounds.Left + 2 + percent + 5, e.Bounds.Top + 2, e.Bounds.Width - (5 + percent - 4), e.Bounds.Height - 4)); 
         }
 

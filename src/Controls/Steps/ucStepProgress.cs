@@ -404,6 +404,9 @@ namespace DuplicateFileRemover.Controls.Steps
 
             // Disposing the control stops the background work the same way the Stop button does.
             Comparer.CancelCompare = true;
+            DuplicateFileRemover.Events.originalSettingsChange -= new EventHandler(Events_originalSettingsChange);
+            MainForm.mainform.StepTitle.SearchNeed -= new EventHandler(StepTitle_SearchNeed);
+            MainForm.mainform.Resize -= new EventHandler(mainform_Resize);
         }
 
         // Асинхронно закончили
@@ -801,17 +804,17 @@ namespace DuplicateFileRemover.Controls.Steps
                                 }
                                 break;
                             }
-                        // This marks every file whose folder path starts with this file's folder,
-                        // so subfolders are included.
+                        // This marks every file in this file's folder or below it, so subfolders are
+                        // included and a sibling whose name only starts the same is not.
                         case CheckHelperForm.SelectedCheck.included:
                             {
-                                CurrentFolder = Path.GetDirectoryName(file.fullName).ToLower();
+                                CurrentFolder = Path.GetDirectoryName(file.fullName).ToLower().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                                 for (int i = GlobalListFiles.Count - 1; i >= 0; i--)
                                 {
                                     if (GlobalListFiles[i] is FileNode)
                                     {
                                         FileNode f = GlobalListFiles[i] as FileNode;
-                                        String CurrentFolderF = Path.GetDirectoryName(f.fullName).ToLower();
+                                        String CurrentFolderF = Path.GetDirectoryName(f.fullName).ToLower() + Path.DirectorySeparatorChar;
                                         if (CurrentFolderF.IndexOf(CurrentFolder) == 0)
                                         {
                                             f.checkState = check;

@@ -93,10 +93,12 @@ namespace DuplicateFileRemover.Controls.Steps
             fcDateTime.Value = (Settings.settings.isDateTimeAccessed || Settings.settings.isDateTimeCreated || Settings.settings.isDateTimeModified) ? constants.stepSettingsFiltersEnable : constants.stepSettingsFiltersDisable;
             fcFileSize.Value = (Settings.settings.isSizeFilter == true) ? constants.stepSettingsFiltersEnable : constants.stepSettingsFiltersDisable;
             fcAttributes.Value = (Settings.settings.isHiddenFolders || Settings.settings.isSystemFolders || Settings.settings.isSystemFiles || Settings.settings.isHiddenFiles) ? constants.stepSettingsFiltersEnable : constants.stepSettingsFiltersDisable;
-            chbIdenticalNames.Checked = (Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalNames) > 0;
-            chbIdenticalContents.Checked = (Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalSource) > 0;
-            chbIdenticalSize.Checked = (Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalSize) > 0;
-            chbusePlugins.Checked = (Settings.settings.FindCriterias & Settings.FindCriteria.FindIdenticalPlugins) > 0;
+            // Each box change rebuilds FindCriterias from the boxes, so the boxes read a copy.
+            Settings.FindCriteria criterias = Settings.settings.FindCriterias;
+            chbIdenticalNames.Checked = (criterias & Settings.FindCriteria.FindIdenticalNames) > 0;
+            chbIdenticalContents.Checked = (criterias & Settings.FindCriteria.FindIdenticalSource) > 0;
+            chbIdenticalSize.Checked = (criterias & Settings.FindCriteria.FindIdenticalSize) > 0;
+            chbusePlugins.Checked = (criterias & Settings.FindCriteria.FindIdenticalPlugins) > 0;
             fcExcludedFolders.Value = (Settings.settings.isUseExcludedFolders == true) ? constants.stepSettingsFiltersEnable : constants.stepSettingsFiltersDisable;
 
             // Plugins are loaded once per control. Later Init calls from SettingsChanged keep the

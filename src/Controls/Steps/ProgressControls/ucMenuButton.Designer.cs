@@ -11,6 +11,7 @@ namespace DuplicateFileRemover.Controls.Steps.ProgressControls
 
         private System.EventHandler myClick = null;
         private bool isseparator = false;
+        private bool showdropdown = false;
         private System.Drawing.Color textForeColor = System.Drawing.Color.White;
         private System.Windows.Forms.ContextMenuStrip menu = null;
         public event System.EventHandler MyClick
@@ -151,10 +152,11 @@ namespace DuplicateFileRemover.Controls.Steps.ProgressControls
         {
             get
             {
-                return pDown.Visible;
+                return showdropdown;
             }
             set
             {
+                showdropdown = value;
                 pDown.Visible = value;
             }
         }

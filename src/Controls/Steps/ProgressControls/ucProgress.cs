@@ -203,7 +203,7 @@ namespace DuplicateFileRemover.Controls.Steps.ProgressControls
             e.Graphics.InterpolationMode = InterpolationMode.Bilinear;
             // The inner area sits one pixel inside the 500-pixel panel for the border. It spans x
             // = 1..499 and is at least 1 px high.
-            Rectangle r = new Rectangle(1, 1, 498, e.ClipRectangle.Height - 2 > 0 ? e.ClipRectangle.Height - 2 : 1);
+            Rectangle r = new Rectangle(1, 1, 498, pnlProgressDraw.Height - 2 > 0 ? pnlProgressDraw.Height - 2 : 1);
             Graphics g = e.Graphics;
 
             DrawBg(r, g);
@@ -258,19 +258,23 @@ namespace DuplicateFileRemover.Controls.Steps.ProgressControls
 
         private void DrawBorder(Rectangle r, Graphics g)
         {
-            GraphicsPath gPath = new GraphicsPath();
-            // The fixed 499/500/498 coordinates assume the 500-pixel panel width.
-            gPath.AddLine(r.Left, r.Top, 499, r.Top);
-            gPath.AddLine(totalPercent, r.Top + 1, totalPercent, r.Height);
-            gPath.AddLine(498, r.Height + 2, r.Left + 1, r.Height + 2);
-            gPath.AddLine(r.Left, r.Height + 1, r.Left, r.Top);
-            g.DrawPath(new Pen(BorderColor, BorderHeight), gPath);
+            using (GraphicsPath gPath = new GraphicsPath())
+            using (Pen pen = new Pen(BorderColor, BorderHeight))
+            {
+                // The fixed 499/500/498 coordinates assume the 500-pixel panel width.
+                gPath.AddLine(r.Left, r.Top, 499, r.Top);
+                gPath.AddLine(totalPercent, r.Top + 1, totalPercent, r.Height);
+                gPath.AddLine(498, r.Height + 2, r.Left + 1, r.Height + 2);
+                gPath.AddLine(r.Left, r.Height + 1, r.Left, r.Top);
+                g.DrawPath(pen, gPath);
+            }
         }
 
         private void DrawBg(Rectangle r, Graphics g)
         {
             Rectangle r1 = new Rectangle(r.Left, r.Top, 498, r.Height);
-            g.FillRectangle(new LinearGradientBrush(r, EmptyColorTop, EmptyColorBottom, LinearGradientMode.Vertical), r1);
+            using (LinearGradientBrush brush = new LinearGradientBrush(r, EmptyColorTop, EmptyColorBottom, LinearGradientMode.Vertical))
+                g.FillRectangle(brush, r1);
         }
 
         private void DrawCurrent(Rectangle r, Graphics g)
@@ -278,35 +282,39 @@ namespace DuplicateFileRemover.Controls.Steps.ProgressControls
             // The width is trimmed by 2 px so the fill ends inside the border. At 0 or 1 nothing
             // is filled.
             Rectangle r1 = new Rectangle(r.Left, r.Top, (currenValuePercent - 2 > 0 ? currenValuePercent - 2 : 0), r.Height);
-            g.FillRectangle(new LinearGradientBrush(r, CurrentColorTop, CureentColorBottom, LinearGradientMode.Vertical), r1);
+            using (LinearGradientBrush brush = new LinearGradientBrush(r, CurrentColorTop, CureentColorBottom, LinearGradientMode.Vertical))
+                g.FillRectangle(brush, r1);
             // The divider marks the layer's end. It is skipped at full width, where it would fall
             // on the right border.
             if(currenValuePercent < totalPercent)
-                g.DrawLine(new Pen(Color.Gray, 1), r1.Width+1, r1.Top, r1.Width+1, r1.Bottom);
+                g.DrawLine(Pens.Gray, r1.Width+1, r1.Top, r1.Width+1, r1.Bottom);
         }
 
         private void DrawDoubles(Rectangle r, Graphics g)
         {
             Rectangle r1 = new Rectangle(r.Left, r.Top, (doublesPercent - 2 > 0 ? doublesPercent - 2 : 0), r.Height);
-            g.FillRectangle(new LinearGradientBrush(r, DoublesColorTop, DoublesColorBottom, LinearGradientMode.Vertical), r1);
+            using (LinearGradientBrush brush = new LinearGradientBrush(r, DoublesColorTop, DoublesColorBottom, LinearGradientMode.Vertical))
+                g.FillRectangle(brush, r1);
             if(doublesPercent < totalPercent)
-                g.DrawLine(new Pen(Color.Gray, 1), r1.Width+1, r1.Top, r1.Width+1, r1.Bottom);
+                g.DrawLine(Pens.Gray, r1.Width+1, r1.Top, r1.Width+1, r1.Bottom);
         }
 
         private void DrawChecked(Rectangle r, Graphics g)
         {
             Rectangle r1 = new Rectangle(r.Left, r.Top, (checkedPercent - 2 > 0 ? checkedPercent-2 : 0), r.Height);
-            g.FillRectangle(new LinearGradientBrush(r, CheckedColorTop, CheckedColorBottom, LinearGradientMode.Vertical), r1);
+            using (LinearGradientBrush brush = new LinearGradientBrush(r, CheckedColorTop, CheckedColorBottom, LinearGradientMode.Vertical))
+                g.FillRectangle(brush, r1);
             if(checkedPercent < totalPercent)
-                g.DrawLine(new Pen(Color.Gray, 1), r1.Width+1, r1.Top, r1.Width+1, r1.Bottom);
+                g.DrawLine(Pens.Gray, r1.Width+1, r1.Top, r1.Width+1, r1.Bottom);
         }
 
         private void DrawDeleted(Rectangle r, Graphics g)
         {
             Rectangle r1 = new Rectangle(r.Left, r.Top, (deletedPercent-2 > 0 ? deletedPercent - 2 : 0), r.Height);
-            g.FillRectangle(new LinearGradientBrush(r, DeletedColorTop, DeletedColorBottom, LinearGradientMode.Vertical), r1);
+            using (LinearGradientBrush brush = new LinearGradientBrush(r, DeletedColorTop, DeletedColorBottom, LinearGradientMode.Vertical))
+                g.FillRectangle(brush, r1);
             if(deletedPercent < totalPercent)
-                g.DrawLine(new Pen(Color.Gray, 1), r1.Width+1, r1.Top, r1.Width+1, r1.Bottom);
+                g.DrawLine(Pens.Gray, r1.Width+1, r1.Top, r1.Width+1, r1.Bottom);
         }
 
         /// <summary>
