@@ -432,10 +432,9 @@ namespace DuplicateFileRemover
                         cbValue.Items.Add(Constants.constants.PreferencesAutoDefineFileNameShortest);
                         cbValue.Items.Add(Constants.constants.PreferencesAutoDefineFileNameLongest);
                         cbValue.Bounds = r;
-                        // The initial selection comes from the stored setting, not from the row
-                        // text, so a value picked earlier in this session but not yet applied is
-                        // not shown.
-                        cbValue.SelectedIndex = Settings.settings.IsShortFilePath ? 0 : 1;
+                        // The initial selection comes from the row text, so a value picked earlier
+                        // in this session but not yet applied is shown.
+                        cbValue.SelectedIndex = Item.SubItems[1].Text == Constants.constants.PreferencesAutoDefineFileNameShortest ? 0 : 1;
                         cbValue.Visible = true;
                         cbValue.BringToFront();
                         cbValue.Focus();
@@ -478,7 +477,7 @@ namespace DuplicateFileRemover
                         cbValue.Items.Add(Constants.constants.PreferencesAutoDefineFileNameShortest);
                         cbValue.Items.Add(Constants.constants.PreferencesAutoDefineFileNameLongest);
                         cbValue.Bounds = r;
-                        cbValue.SelectedIndex = Settings.settings.IsShortFileName ? 0 : 1;
+                        cbValue.SelectedIndex = Item.SubItems[1].Text == Constants.constants.PreferencesAutoDefineFileNameShortest ? 0 : 1;
                         cbValue.Visible = true;
                         cbValue.BringToFront();
                         cbValue.Focus();

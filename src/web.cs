@@ -31,9 +31,12 @@ namespace DuplicateFileRemover
             // Only filled in by the call; the value is not read.
             Win32Functions.InternetConnectionState flags = 0;
 
-            // When offline, polling stops for good and the window is never shown.
+            // When offline, polling stops for good and the window is never shown, so it is released.
             if (!Win32Functions.InternetGetConnectedState(ref flags, 0))
+            {
                 timer.Stop();
+                weB.Dispose();
+            }
             else
             {
                 // Not loaded yet, so try again on the next 10-second tick.

@@ -490,14 +490,14 @@ namespace DuplicateFileRemover.CategoryEditor
         private void btnAddGroup_Click(object sender, EventArgs e)
         {
             // Opens the new-item dialog with a blank group and the selected node as the parent.
-            CategoruItemNewForm categoruItemNewForm = new CategoruItemNewForm(lblRootName.Tag as Node, new CategoryHelper.Group());
-            categoruItemNewForm.ShowDialog(this);
+            using (CategoruItemNewForm categoruItemNewForm = new CategoruItemNewForm(lblRootName.Tag as Node, new CategoryHelper.Group()))
+                categoruItemNewForm.ShowDialog(this);
         }
 
         private void btnAddExt_Click(object sender, EventArgs e)
         {
-            CategoruItemNewForm categoruItemNewForm = new CategoruItemNewForm(lblRootName.Tag as Node, new CategoryHelper.Extension());
-            categoruItemNewForm.ShowDialog(this);
+            using (CategoruItemNewForm categoruItemNewForm = new CategoruItemNewForm(lblRootName.Tag as Node, new CategoryHelper.Extension()))
+                categoruItemNewForm.ShowDialog(this);
         }
 
         private void lnkReset_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -168,7 +168,7 @@ namespace DuplicateFileRemover.Controls
                         // is December of the year before.
                         dt = new DateTime(DateTime.Now.Year - 1, 
                             (DateTime.Now.Month + 11), 
-                            DateTime.Now.Day, 
+                            Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(DateTime.Now.Year - 1, DateTime.Now.Month + 11)), 
                             DateTime.Now.Hour,
                             DateTime.Now.Minute,
                             DateTime.Now.Second);
@@ -177,7 +177,7 @@ namespace DuplicateFileRemover.Controls
                     {
                         dt = new DateTime(DateTime.Now.Year, 
                             (DateTime.Now.Month - 1), 
-                            DateTime.Now.Day, 
+                            Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1)), 
                             DateTime.Now.Hour,
                             DateTime.Now.Minute,
                             DateTime.Now.Second);
@@ -192,7 +192,7 @@ namespace DuplicateFileRemover.Controls
                         // (9) of last year.
                         dt = new DateTime(DateTime.Now.Year - 1, 
                                 DateTime.Now.Month + 6, 
-                                DateTime.Now.Day,
+                                Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(DateTime.Now.Year - 1, DateTime.Now.Month + 6)),
                                 DateTime.Now.Hour,
                                 DateTime.Now.Minute,
                                 DateTime.Now.Second);
@@ -201,7 +201,7 @@ namespace DuplicateFileRemover.Controls
                     {
                         dt = new DateTime(DateTime.Now.Year, 
                                 DateTime.Now.Month - 6, 
-                                DateTime.Now.Day,
+                                Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 6)),
                                 DateTime.Now.Hour,
                                 DateTime.Now.Minute,
                                 DateTime.Now.Second);
@@ -211,7 +211,7 @@ namespace DuplicateFileRemover.Controls
                 case 3: //one year ago
                     dt = new DateTime(DateTime.Now.Year - 1, 
                             DateTime.Now.Month, 
-                            DateTime.Now.Day, 
+                            Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(DateTime.Now.Year - 1, DateTime.Now.Month)), 
                             DateTime.Now.Hour, 
                             DateTime.Now.Minute, 
                             DateTime.Now.Second);
@@ -220,7 +220,7 @@ namespace DuplicateFileRemover.Controls
                 case 4: //two years ago
                     dt = new DateTime(DateTime.Now.Year - 2, 
                             DateTime.Now.Month, 
-                            DateTime.Now.Day,
+                            Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(DateTime.Now.Year - 2, DateTime.Now.Month)),
                             DateTime.Now.Hour,
                             DateTime.Now.Minute,
                             DateTime.Now.Second);
@@ -229,7 +229,7 @@ namespace DuplicateFileRemover.Controls
                 case 5: //three years ago
                     dt = new DateTime(DateTime.Now.Year - 3, 
                             DateTime.Now.Month, 
-                            DateTime.Now.Day, 
+                            Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(DateTime.Now.Year - 3, DateTime.Now.Month)), 
                             DateTime.Now.Hour, 
                             DateTime.Now.Minute, 
                             DateTime.Now.Second);
@@ -238,7 +238,7 @@ namespace DuplicateFileRemover.Controls
                 case 6: //five years ago
                     dt = new DateTime(DateTime.Now.Year - 5, 
                             DateTime.Now.Month, 
-                            DateTime.Now.Day,
+                            Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(DateTime.Now.Year - 5, DateTime.Now.Month)),
                             DateTime.Now.Hour,
                             DateTime.Now.Minute,
                             DateTime.Now.Second);
@@ -247,7 +247,7 @@ namespace DuplicateFileRemover.Controls
                 case 7: //ten years ago
                     dt = new DateTime(DateTime.Now.Year - 10,
                             DateTime.Now.Month,
-                            DateTime.Now.Day,
+                            Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(DateTime.Now.Year - 10, DateTime.Now.Month)),
                             DateTime.Now.Hour,
                             DateTime.Now.Minute,
                             DateTime.Now.Second);

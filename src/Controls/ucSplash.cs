@@ -55,9 +55,8 @@ namespace DuplicateFileRemover.Controls
                         this.Controls.Add(mini);
                     }
 
-                    // Width is set to 0 rather than mini.Width; the mini banner's own limits keep
-                    // it 40 wide.
-                    this.Width = 0; 
+                    // The mini banner is 40 wide by its size limits.
+                    this.Width = mini.Width;
                 }
             }
         }

@@ -33,8 +33,8 @@ namespace DuplicateFileRemover.FormAdwancedSettings
     private TreeNodeAdv lastnode = null;
 
     public CheckNodesForm(List<string> _excludedfolders, TreeViewAdv _tree) {
-      // Set before the worker starts, so FormClosing waits even if a close comes before DoWork
-      // runs.
+      // Set before the worker starts, so FormClosing holds the form open even if a close comes
+      // before DoWork runs.
       isWorking = true;
       excludedfolders = _excludedfolders;
       // This sorts the caller's list in place.
@@ -60,6 +60,7 @@ namespace DuplicateFileRemover.FormAdwancedSettings
     }
 
     private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+      isWorking = false;
       Close();
     }
 
@@ -99,8 +100,8 @@ namespace DuplicateFileRemover.FormAdwancedSettings
           _node = tree.Root.Children[i];
           break;
         }
-      // A checked root means there is nothing more to do for this path.
-      if ( ( ( MyNode ) _node.Tag ).CheckState == CheckState.Checked )
+      // A path whose root is not in the tree, or whose root is checked, needs nothing more.
+      if ( _node == null || ( ( MyNode ) _node.Tag ).CheckState == CheckState.Checked )
         return;
 
       for ( int sub_index = 1; sub_index < sub_e.Length; ++sub_index ) {
@@ -116,7 +117,8 @@ namespace DuplicateFileRemover.FormAdwancedSettings
             break;
           }
       }
-      nodeCh_proc(_node, model);
+      // The checks are made on the tree's own thread; only the folders load on this one.
+      tree.Invoke(new MethodInvoker(delegate { nodeCh_proc(_node, model); }));
     }
 
     /// <summary>
@@ -138,9 +140,9 @@ namespace DuplicateFileRemover.FormAdwancedSettings
 
     private void CheckNodesForm_FormClosing(object sender, FormClosingEventArgs e) {
       worker.CancelAsync();
-      // Spins until CheckNodes clears isWorking, so the form does not close while the worker is
-      // still in the tree.
-      do { } while (isWorking);
+      // The form does not close while the worker is still in the tree: worker_RunWorkerCompleted
+      // closes it once the worker has stopped.
+      e.Cancel = isWorking;
     }
 
     private void btnCancel_Click(object sender, EventArgs e) {

@@ -25,6 +25,11 @@ namespace DuplicateFileRemover.Tests
             Assert.IsType<ucStepSelectMode>(App.Ui(() => main.panelContainer.Controls[0]));
             App.Ui(() => main.btnBack.PerformClick());
             Assert.Equal(1, main.wizard.Step);
+
+            // The results step narrows the banner to its small form.
+            App.Ui(() => main.Splash.isBig = false);
+            Assert.Equal(40, App.Ui(() => main.Splash.Width));
+            App.Ui(() => main.Splash.isBig = true);
         }
 
         [Fact]

@@ -25,8 +25,8 @@ namespace DuplicateFileRemover.Tests
             var tree = Field<TreeViewAdv>(Step<ucStepExplorer>("stepexplorer"), "treeExplorer");
             Assert.False(Ui(() => Main.btnNext.Enabled));
 
-            // The same walk that ticks the excluded folders ticks this one.
-            Ui(() => new FormAdwancedSettings.CheckNodesForm(new List<string> { dir }, tree).ShowDialog(Main));
+            // The same walk that ticks the excluded folders ticks this one, passing over a folder of a drive that isn't there.
+            Ui(() => new FormAdwancedSettings.CheckNodesForm(new List<string> { "Z:/gone", dir }, tree).ShowDialog(Main));
             Assert.True(Ui(() => Main.btnNext.Enabled));
             Ui(() => Main.wizard.Step = 4);
             Assert.Equal(new[] { dir }, Settings.settings.FoldersForScan);
