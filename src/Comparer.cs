@@ -89,9 +89,10 @@ namespace DuplicateFileRemover
                         }
                         catch (Exception e)
                         {
-                            // A plug-in failure is logged and leaves the files counted as the
+                            // A plug-in failure is logged and the files are not counted as the
                             // same.
                             LogEvent.Log.Add(e.Message, LogEvent.MessageType.Error, "Comparer");
+                            same = false;
                         }
                     }
             }
@@ -118,9 +119,9 @@ namespace DuplicateFileRemover
         /// <returns></returns>
         public static bool CompareSource(FileNode primary, FileNode secondary)
         {
-            // Starts true, so when comparing throws, the error is logged and the pair counts as
-            // equal.
-            bool Result = true;
+            // Starts false, so when comparing throws, the error is logged and the pair does not
+            // count as equal.
+            bool Result = false;
             if (Settings.settings.UseBytePerBiteCompare)
             {
                 try
@@ -157,7 +158,8 @@ namespace DuplicateFileRemover
         /// <returns></returns>
         static bool CompareMDHASH(FileNode primary, FileNode secondary)
         {
-            bool result = true;
+            // A file that can't be hashed leaves the pair unequal.
+            bool result = false;
 
             try
             {
@@ -188,10 +190,10 @@ namespace DuplicateFileRemover
         private static string GetMD5HashFromFile(string fileName)
         {
             // Returns 32 lowercase hex characters, two per byte of the 16-byte MD5 digest.
-            FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-            byte[] retVal = md5.ComputeHash(file);
-            file.Close();
+            byte[] retVal;
+            using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+            using (System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider())
+                retVal = md5.ComputeHash(file);
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             for (int i = 0; i < retVal.Length; i++)
             {
@@ -213,7 +215,7 @@ namespace DuplicateFileRemover
 
             if (!(orig.size == doub.size)) return false;
 
-            FileStream fs1, fs2;
+            FileStream fs1 = null, fs2;
             bool IsEqualsContent = true;
             try
             {
@@ -222,6 +224,7 @@ namespace DuplicateFileRemover
             }
             catch (Exception e)
             {
+                if (fs1 != null) fs1.Close();
                 LogEvent.Log.Add(e.Message, LogEvent.MessageType.Error, "Compare source");
                 return false;
             }
@@ -229,25 +232,30 @@ namespace DuplicateFileRemover
             BinaryReader br1 = new BinaryReader(fs1);
             BinaryReader br2 = new BinaryReader(fs2);
 
-            // Reads both files in 32768-byte blocks; a 100000-byte file takes 4 blocks, the last
-            // of 1696 bytes.
-            while (br1.BaseStream.Position < orig.size)
+            try
             {
-                
-                byte[] arc1 = br1.ReadBytes(32768);
-                byte[] arc2 = br2.ReadBytes(32768);
-
-                Comparer.progress.ProgressStr = string.Format(Constants.constants.StepProgressCompare, orig.size - br1.BaseStream.Position);
-                // A cancel ends the loop with the result false.
-                if (!System.Linq.Enumerable.SequenceEqual(arc1, arc2) || breakcompare)
+                // Reads both files in 32768-byte blocks; a 100000-byte file takes 4 blocks, the last
+                // of 1696 bytes.
+                while (br1.BaseStream.Position < orig.size)
                 {
-                    IsEqualsContent = false; 
-                    break;
+                
+                    byte[] arc1 = br1.ReadBytes(32768);
+                    byte[] arc2 = br2.ReadBytes(32768);
+
+                    Comparer.progress.ProgressStr = string.Format(Constants.constants.StepProgressCompare, orig.size - br1.BaseStream.Position);
+                    // A cancel ends the loop with the result false.
+                    if (!System.Linq.Enumerable.SequenceEqual(arc1, arc2) || breakcompare)
+                    {
+                        IsEqualsContent = false; 
+                        break;
+                    }
                 }
             }
-
-            br1.Close();
-            fs2.Close();
+            finally
+            {
+                br1.Close();
+                fs2.Close();
+            }
 
             return IsEqualsContent;
           }

@@ -27,7 +27,7 @@ namespace DuplicateFileRemover
 					// k*steps for k from 0 to 14, and byte 15 is the last byte. Size 160 gives
 					// steps 10 and offsets 0, 10, ..., 140 and 159. Under 16 bytes steps is 0,
 					// each seek steps back one, and bytes 0 to 14 all repeat the first byte.
-					using (FileStream fs = new FileStream(fileelement.fullpath, FileMode.Open))
+					using (FileStream fs = new FileStream(fileelement.fullpath, FileMode.Open, FileAccess.Read))
 					{	
 						byte[] bytes = new byte[16];
 						byte[] bb = new byte[1];

@@ -203,7 +203,7 @@ namespace DuplicateFileRemover
 
         /// <summary>
         /// Returns the first non-null preview, "*.*" plugins first, or null if none gives one. A
-        /// plugin with no stored result gets null. filenode.results must not be null, and plugin
+        /// plugin with no stored result, or a null one because it failed, gets null. filenode.results must not be null, and plugin
         /// exceptions are not caught here.
         /// </summary>
         public static string GetPreview(DfrLibrary.FileNode filenode)
@@ -218,7 +218,7 @@ namespace DuplicateFileRemover
                         foreach (var plugin in Settings.settings.RegisteredPlugins["*.*"])
                         {
                             d = plugin;
-                            if (filenode.results.ContainsKey(d))
+                            if (filenode.results.ContainsKey(d) && filenode.results[d] != null)
                                 previewText = d.GetPreview(filenode.results[d].result, filenode);
                             else
                                 previewText = d.GetPreview(null, filenode);
@@ -235,7 +235,7 @@ namespace DuplicateFileRemover
                         foreach (var plugin in Settings.settings.RegisteredPlugins[filenode.extension])
                         {
                             d = plugin;
-                            if (filenode.results.ContainsKey(d))
+                            if (filenode.results.ContainsKey(d) && filenode.results[d] != null)
                                 previewText = d.GetPreview(filenode.results[d].result, filenode);
                             else
                                 previewText = d.GetPreview(null, filenode);

@@ -591,12 +591,14 @@ namespace DuplicateFileRemover
                                 break;
                             }
                     }
+                string hardtemp = Path.Combine(item.path, Path.GetRandomFileName());
                 try
                 {
                     // CreateHardLink fails if the link path already exists, so the duplicate is
-                    // deleted first. A failed delete is only logged, and the link result alone
-                    // sets the status.
-                    File.Delete(hardvict);
+                    // moved aside first; it is deleted once the link is made and put back if it
+                    // can't be. A failed move is only logged, and the link result alone sets the
+                    // status.
+                    File.Move(hardvict, hardtemp);
                 }
                 catch (Exception e2)
                 {
@@ -604,12 +606,14 @@ namespace DuplicateFileRemover
                 }
                 if (Win32Functions.CreateHardLink(hardvict, hardfilename, IntPtr.Zero))
                 {
+                    File.Delete(hardtemp);
                     item.isok = true;
                     item.status = Constants.constants.ProgressFormCompleted;
                     item.statusnode = StatusNode.HardLinked;
                 }
                 else
                 {
+                    if (File.Exists(hardtemp)) File.Move(hardtemp, hardvict);
                     item.isok = false;
                     item.status = Constants.constants.ProgressFormHardlinkError;
                     item.statusnode = StatusNode.error;

@@ -125,9 +125,8 @@ namespace DuplicateFileRemover
 			if (nDlg.ShowDialog(MainForm.mainform) == DialogResult.OK)
 				if (nDlg.ValidateNames)
 				{
-					TextWriter tw			= new StreamWriter(nDlg.FileName, false, System.Text.Encoding.Default);
-					tw.Write(Template);
-					tw.Close();
+					using (TextWriter tw	= new StreamWriter(nDlg.FileName, false, System.Text.Encoding.Default))
+						tw.Write(Template);
 					NewWindow(nDlg.FileName);
 				}
 		}

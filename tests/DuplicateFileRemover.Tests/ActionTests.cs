@@ -103,6 +103,24 @@ namespace DuplicateFileRemover.Tests
             // A new search sees the links: the copies beside the original are marked as such.
             GroupNode again = Duplicates(dir);
             Assert.All(again.Files.Where(f => f != again.original), f => Assert.Equal(StatusNode.HardLinked, f.status));
+
+            // The last copy left, with nothing to link to, stays as it is.
+            string alone = NewFolder();
+            string kept = Write(alone, "kept.txt", "alone", System.DateTime.Now.AddDays(-1));
+            Write(alone, "gone.txt", "alone");
+            GroupNode pair = Duplicates(alone);
+            Press("btnDelete_MyClick");
+            try
+            {
+                Ui(() => { pair.original.checkState = CheckState.Checked; Settings.settings.FindCriterias |= Settings.FindCriteria.IgnoreHardlink; });
+                Press("btnHardLink_MyClick");
+            }
+            finally
+            {
+                Ui(() => Settings.settings.FindCriterias = Settings.FindCriteria.FindIdenticalSource);
+            }
+            Assert.Equal("alone", File.ReadAllText(kept));
+            Assert.Equal(StatusNode.error, pair.original.status);
         }
 
         [Fact]

@@ -25,6 +25,17 @@ public class FirstLinePlugin : IPlugin
     public string GetPreview(object result, FileNode node) { return result as string; }
     public void CancelCompare() { }
     public void ShowSetting(System.Windows.Forms.IWin32Window owner) { }
+}
+// Tried first for every file, and fails on each: the other plug-in still groups and previews.
+public class NoInfoPlugin : IPlugin
+{
+    public PluginInfo PluginInfo { get { PluginInfo info = new PluginInfo(); info.name = ""No info""; info.description = """"; info.supportExtensions = new string[] { ""*.*"" }; info.ico = new System.Drawing.Bitmap(16, 16); return info; } }
+    public bool Enable { get { return true; } set { } }
+    public ResultFileInfo GetFileInfo(string path) { throw new IOException(""unreadable""); }
+    public bool IsEquals(object result1, object result2, Progress progress) { return false; }
+    public string GetPreview(object result, FileNode node) { return null; }
+    public void CancelCompare() { }
+    public void ShowSetting(System.Windows.Forms.IWin32Window owner) { }
 }";
 
         [Fact]

@@ -131,6 +131,24 @@ namespace DuplicateFileRemover.Tests
         }
 
         [Fact]
+        public void FilesOpenElsewhereAreReadAndUnreadableOnesAreNoDuplicates()
+        {
+            // Another program reading a file leaves it readable: it is keyed and grouped.
+            string dir = NewFolder();
+            string first = Write(dir, "a.txt", "same");
+            Write(dir, "b.txt", "same");
+            using (new FileStream(first, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Equal(new[] { new[] { "a.txt", "b.txt" } }, Groups(Search(dir, Settings.FindCriteria.FindIdenticalSource)));
+
+            // Two files of one name and size that no one may open can't be compared, so they aren't duplicates.
+            string other = NewFolder();
+            string one = Write(other, "x/same.txt", "one"), two = Write(other, "y/same.txt", "two");
+            using (new FileStream(one, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            using (new FileStream(two, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                Assert.Empty(Search(other, Settings.FindCriteria.FindIdenticalNames | Settings.FindCriteria.FindIdenticalSource).GetGroups);
+        }
+
+        [Fact]
         public void TheOriginalIsPickedByTheWhichCopyRules()
         {
             string dir = NewFolder();
