@@ -203,8 +203,8 @@ namespace DuplicateFileRemover
 
         /// <summary>
         /// Returns the first non-null preview, "*.*" plugins first, or null if none gives one. A
-        /// plugin with no stored result, or a null one because it failed, gets null. filenode.results must not be null, and plugin
-        /// exceptions are not caught here.
+        /// plugin with no stored result, or a null one because it failed, gets null.
+        /// filenode.results must not be null, and plugin exceptions are not caught here.
         /// </summary>
         public static string GetPreview(DfrLibrary.FileNode filenode)
         {

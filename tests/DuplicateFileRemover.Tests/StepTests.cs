@@ -130,14 +130,15 @@ namespace DuplicateFileRemover.Tests
             // The assistant's "every file in this folder" marks both files of dir.
             Answers[typeof(CheckHelperForm)] = f => { Field<RadioButton>(f, "rbAll").Checked = true; return Click(f, "btnOk"); };
             FileNode b = analize.GetGroups.SelectMany(g => g.Files).Single(f => f.name == "b.txt");
+            Func<string[]> marked = () => analize.GetGroups.SelectMany(g => g.Files).Where(f => f.checkState == CheckState.Checked).Select(f => f.name).OrderBy(n => n).ToArray();
             Ui(() => Call(progress, "CheckFile", b, CheckState.Checked, false));
-            Assert.Equal(new[] { "b.txt", "c.txt" }, analize.GetGroups.SelectMany(g => g.Files).Where(f => f.checkState == CheckState.Checked).Select(f => f.name).OrderBy(n => n));
+            Assert.Equal(new[] { "b.txt", "c.txt" }, Ui(marked));
 
             // "This folder and its subfolders" leaves a sibling folder whose name starts the same.
             Ui(() => Call(progress, "mUncheckAll_Click", null, EventArgs.Empty));
             Answers[typeof(CheckHelperForm)] = f => { Field<RadioButton>(f, "rbIncluded").Checked = true; return Click(f, "btnOk"); };
             Ui(() => Call(progress, "CheckFile", b, CheckState.Checked, false));
-            Assert.Equal(new[] { "b.txt", "c.txt" }, analize.GetGroups.SelectMany(g => g.Files).Where(f => f.checkState == CheckState.Checked).Select(f => f.name).OrderBy(n => n));
+            Assert.Equal(new[] { "b.txt", "c.txt" }, Ui(marked));
 
             // A menu button turned into a separator and back gets its drop-down arrow again.
             var sort = Field<Controls.Steps.ProgressControls.ucMenuButton>(progress, "btnSort");

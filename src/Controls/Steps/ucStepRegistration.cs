@@ -98,7 +98,7 @@ namespace DuplicateFileRemover.Controls.Steps
         private void lnkOrder_Click(object sender, EventArgs e)
         {
             if (Settings.IsJapanVersion)
-                CommonLibrary.Utils.SafeProcessStart(string.Format("{0}", Settings.ProgrammOrderPage));
+                CommonLibrary.Utils.SafeProcessStart(Settings.ProgrammOrderPage);
             else
                 CommonLibrary.Utils.SafeProcessStart(string.Format("{0}?event1=DuplicateFileRemover&event2=Application&event3=registrationStep", Settings.ProgrammOrderPage));
         }

@@ -45,7 +45,7 @@ namespace DuplicateFileRemover.Controls.Steps
         private void welcomeSupportPageLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (Settings.IsJapanVersion)
-                CommonLibrary.Utils.SafeProcessStart(string.Format("{0}", Settings.ProgrammSupportPage));
+                CommonLibrary.Utils.SafeProcessStart(Settings.ProgrammSupportPage);
             else
                 CommonLibrary.Utils.SafeProcessStart(string.Format("{0}?event1=DuplicateFileRemover&event2=Application&event3=welcomeStep", Settings.ProgrammSupportPage)); 
         }
