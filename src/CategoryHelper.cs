@@ -17,12 +17,12 @@ public class CategoryHelper
     /// </summary>
     private static char[] InvalidXmlChar = new char[] { '"', '<', '>', '=', '\'', '&' };
 
-    private _Group z;
+    private _Group _root;
 
     private _Group Root
     {
-        get { return z; }
-        set { z = value; }
+        get { return _root; }
+        set { _root = value; }
     }
 
     /// <summary>
@@ -528,28 +528,28 @@ public class CategoryHelper
             description = string.Empty;
             defaultcheck = false;
         }
-        private string aa;
+        private string _name;
 
         public string name
         {
-            get { return aa; }
-            set { aa = value; }
+            get { return _name; }
+            set { _name = value; }
         }
 
-        private string ab;
+        private string _description;
 
         public string description
         {
-            get { return ab; }
-            set { ab = value; }
+            get { return _description; }
+            set { _description = value; }
         }
 
-        private bool ac;
+        private bool _defaultcheck;
 
         public bool defaultcheck
         {
-            get { return ac; }
-            set { ac = value; }
+            get { return _defaultcheck; }
+            set { _defaultcheck = value; }
         }
     }
 
@@ -568,18 +568,18 @@ public class CategoryHelper
             Extensions = new Dictionary<string, _Extension>();
         }
 
-        private IDictionary<string, _Group> ae;
+        private IDictionary<string, _Group> _groups;
         public IDictionary<string, _Group> Groups
         {
-            get { return ae; }
-            set { ae = value; }
+            get { return _groups; }
+            set { _groups = value; }
         }
 
-        private IDictionary<string, _Extension> af;
+        private IDictionary<string, _Extension> _extensions;
         public IDictionary<string, _Extension> Extensions
         {
-            get { return af; }
-            set { af = value; }
+            get { return _extensions; }
+            set { _extensions = value; }
         }
     }
 
@@ -597,28 +597,28 @@ public class CategoryHelper
             description = "description";
             defaultcheck=false;
         }
-        private string ag;
+        private string _name;
 
         public string name
         {
-            get { return ag; }
-            set { ag = value; }
+            get { return _name; }
+            set { _name = value; }
         }
 
-        private string ah;
+        private string _description;
 
         public string description
         {
-            get { return ah; }
-            set { ah = value; }
+            get { return _description; }
+            set { _description = value; }
         }
 
-        private bool ai;
+        private bool _defaultcheck;
 
         public bool defaultcheck
         {
-            get { return ai; }
-            set { ai = value; }
+            get { return _defaultcheck; }
+            set { _defaultcheck = value; }
         }
 
         public override string ToString()
@@ -643,18 +643,18 @@ public class CategoryHelper
             Extensions = new List<Extension>();
         }
 
-        private List<Group> aj;
+        private List<Group> _groups;
         public List<Group> Groups
         {
-            get { return aj; }
-            set { aj = value; }
+            get { return _groups; }
+            set { _groups = value; }
         }
 
-        private List<Extension> ak;
+        private List<Extension> _extensions;
         public List<Extension> Extensions
         {
-            get { return ak; }
-            set { ak = value; }
+            get { return _extensions; }
+            set { _extensions = value; }
         }
 
         public override string ToString()

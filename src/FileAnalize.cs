@@ -15,16 +15,16 @@ namespace DuplicateFileRemover
 		// Логическое представление файлов и групп
 		// dictionary - предварительное хранилище файлов.
 		// dictionary<hash, list<group>> - где ключом - хеш = предварительному хеш + содержимое файла.
-		private 	Dictionary<string, List<GroupNode>>	bd;
+		private 	Dictionary<string, List<GroupNode>>	_binaryTree;
 
 		public Dictionary<string, List<GroupNode>> BinaryTree
 		{
-			get { return bd;   }
-			set { bd = value;  }
+			get { return _binaryTree;   }
+			set { _binaryTree = value;  }
 		}
 
 		// Совершенное хранилище групп 
-		private 	List<GroupNode>					be;
+		private 	List<GroupNode>					_groups;
 
 		public List<GroupNode> GetGroups
 		{
@@ -33,19 +33,19 @@ namespace DuplicateFileRemover
 
 		private List<GroupNode> Groups
 		{
-			get { return be; }
-			set { be = value; }
+			get { return _groups; }
+			set { _groups = value; }
 		}
 
-		private			String			bf;
+		private			String			_lastFile;
 
 		public	String			LastFile
-		{	get { return bf;   }
-			set { bf = value;  }
+		{	get { return _lastFile;   }
+			set { _lastFile = value;  }
 		}
 
 		// Одномерный массив представление файлов и групп
-		private				List<BaseNode>		bg;
+		private				List<BaseNode>		_globalListFiles;
 
 		public List<BaseNode> GetGlobalListFiles
 		{
@@ -54,15 +54,15 @@ namespace DuplicateFileRemover
 
 		private List<BaseNode> GlobalListFiles
 		{
-			get { return bg; }
-			set { bg = value; }
+			get { return _globalListFiles; }
+			set { _globalListFiles = value; }
 		}
 
-		private			AnalizeResult	bh;
+		private			AnalizeResult	_analizeResult;
 
 		public	AnalizeResult	analizeResult
-		{	get { return bh; }
-			set { bh = value;  }
+		{	get { return _analizeResult; }
+			set { _analizeResult = value;  }
 		}
 
 		/// <summary>

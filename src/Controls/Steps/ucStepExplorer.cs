@@ -8,11 +8,11 @@ namespace DuplicateFileRemover.Controls.Steps
 {
     public partial class ucStepExplorer : UserControl
     {
-        bool cv;
+        bool isInit;
         public bool IsInit
         {
-            get { return cv ; }
-            set { cv = value; }
+            get { return isInit ; }
+            set { isInit = value; }
         }
         Classes.ExplorerModel explorer = null;
 
