@@ -239,12 +239,12 @@ namespace DuplicateFileRemover
                 while (br1.BaseStream.Position < orig.size)
                 {
                 
-                    byte[] arc1 = br1.ReadBytes(32768);
-                    byte[] arc2 = br2.ReadBytes(32768);
+                    byte[] block1 = br1.ReadBytes(32768);
+                    byte[] block2 = br2.ReadBytes(32768);
 
                     Comparer.progress.ProgressStr = string.Format(Constants.constants.StepProgressCompare, orig.size - br1.BaseStream.Position);
                     // A cancel ends the loop with the result false.
-                    if (!System.Linq.Enumerable.SequenceEqual(arc1, arc2) || breakcompare)
+                    if (!System.Linq.Enumerable.SequenceEqual(block1, block2) || breakcompare)
                     {
                         IsEqualsContent = false; 
                         break;

@@ -236,11 +236,11 @@ namespace DuplicateFileRemover
             }
             
             using (System.Drawing.Drawing2D.LinearGradientBrush lineBrush = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, IsSelected? fileSelectedLine : fileLineDark, IsSelected? fileSelectedLine : fileLineLight, System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
-            using (Pen BottomColor = new Pen(lineBrush, 1))
+            using (Pen bottomPen = new Pen(lineBrush, 1))
             using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, DarkColor, LightColor, System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
             {
                 e.Graphics.FillRectangle(brush, e.CellBounds);
-                e.Graphics.DrawLine(BottomColor, e.CellBounds.Left, e.CellBounds.Top + e.CellBounds.Height - 1, e.CellBounds.Left + e.CellBounds.Width, e.CellBounds.Top + e.CellBounds.Height - 1);
+                e.Graphics.DrawLine(bottomPen, e.CellBounds.Left, e.CellBounds.Top + e.CellBounds.Height - 1, e.CellBounds.Left + e.CellBounds.Width, e.CellBounds.Top + e.CellBounds.Height - 1);
             }
             
             // ============ draw shadow for all cells with text ==========

@@ -271,7 +271,7 @@ namespace DuplicateFileRemover
 					prehash +=  GetSourcePreHash.GetResult(fileelement);
 			}
 			
-			bool flag;
+			bool isDuplicate;
 			
 			// An empty key means no usable criterion was selected, or a content read failed with
 			// no name criterion. The file is logged and left ungrouped but still counted below.
@@ -286,7 +286,7 @@ namespace DuplicateFileRemover
 				}
 				else
 				{	// SetHash
-					flag = false;
+					isDuplicate = false;
 					// An equal hash only makes a candidate. Comparer.Compare against each group's
 					// original decides, and the first match wins. A file matching none starts
 					// another group under the same hash.
@@ -295,12 +295,12 @@ namespace DuplicateFileRemover
 						if (Comparer.Compare(existgroup.original, basenode))
 						{	// Да. Это дубликат.
 							AddFile(existgroup, basenode, true);
-							flag = true;
+							isDuplicate = true;
 							break;
 						}
 					}
 
-					if (!flag)	// Первый файл такой группы.
+					if (!isDuplicate)	// Первый файл такой группы.
 					{
 						BinaryTree[ hash ].Add( NewGroup(basenode, hash));
 					}

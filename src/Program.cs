@@ -27,9 +27,9 @@ namespace DuplicateFileRemover
         /// Fills the caller's Plugins map in place, keeping and appending to existing entries. One
         /// instance per plugin type is shared by every extension it lists.
         /// </summary>
-        public PluginHelper(string _ApplicationStartupPath, Dictionary<string, List<DfrLibrary.IPlugin>> Plugins)
+        public PluginHelper(string applicationStartupPath, Dictionary<string, List<DfrLibrary.IPlugin>> Plugins)
         {
-            ApplicationStartupPath = _ApplicationStartupPath;
+            ApplicationStartupPath = applicationStartupPath;
             string[] pluginFiles = null;
             try
             {

@@ -42,7 +42,7 @@ namespace DuplicateFileRemover
         /// <summary>
         /// The Windows directory without a trailing separator.
         /// </summary>
-        public static string wins()
+        public static string GetWindowsFolder()
         {
             return Environment.GetFolderPath(Environment.SpecialFolder.Windows);
         }

@@ -15,14 +15,14 @@ namespace DuplicateFileRemover
     class ShowNORREMEXInfo
     {
         Timer timer = new Timer();
-        web weB = null;
+        web infoForm = null;
 
         public void Show()
         {
             timer.Interval = 10000;
             timer.Tick += new EventHandler(timer_Tick);
-            weB = new web();
-            weB.webbrowser.Url = new Uri(string.Format("http://www.vendor-site.example/all/?Product={0}&Language={1}", Settings.ProductCode, Settings.settings.Language));
+            infoForm = new web();
+            infoForm.webbrowser.Url = new Uri(string.Format("http://www.vendor-site.example/all/?Product={0}&Language={1}", Settings.ProductCode, Settings.settings.Language));
             timer.Start();
         }
 
@@ -35,15 +35,15 @@ namespace DuplicateFileRemover
             if (!Win32Functions.InternetGetConnectedState(ref flags, 0))
             {
                 timer.Stop();
-                weB.Dispose();
+                infoForm.Dispose();
             }
             else
             {
                 // Not loaded yet, so try again on the next 10-second tick.
-                if (weB.webbrowser.ReadyState != WebBrowserReadyState.Complete)
+                if (infoForm.webbrowser.ReadyState != WebBrowserReadyState.Complete)
                     return;
                 timer.Stop();
-                weB.Show(MainForm.mainform);
+                infoForm.Show(MainForm.mainform);
             }
         }
     }

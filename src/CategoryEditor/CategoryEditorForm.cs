@@ -244,68 +244,67 @@ namespace DuplicateFileRemover.CategoryEditor
             if (xmlitem is CategoryHelper.Group)
             {
                 CategoryHelper.Group group = xmlitem as CategoryHelper.Group;
-                Node node2;
-                foreach (CategoryHelper.Group group2 in group.Groups)
+                Node child;
+                foreach (CategoryHelper.Group subGroup in group.Groups)
                 {
-                    node2 = new Node(MainForm.mainform.categoryHelper.GetNameTranslate(group2.name));
-                    node2.Description = MainForm.mainform.categoryHelper.GetDescriptionTranslate(group2.description);
-                    node2.Tag = group2;
-                    node2.Image = MainForm.mainform.categoryHelper.GetPic(group2);
-                    node2.Parent = node;
+                    child = new Node(MainForm.mainform.categoryHelper.GetNameTranslate(subGroup.name));
+                    child.Description = MainForm.mainform.categoryHelper.GetDescriptionTranslate(subGroup.description);
+                    child.Tag = subGroup;
+                    child.Image = MainForm.mainform.categoryHelper.GetPic(subGroup);
+                    child.Parent = node;
                     // A checked parent forces its children checked, so a default-checked group
                     // checks everything beneath it. An unchecked parent forces nothing, and each
                     // child keeps its own defaultcheck.
                     if (node.CheckState == CheckState.Checked)
                     {
-                        node2.CheckState = node.CheckState;
+                        child.CheckState = node.CheckState;
                     }
                     else
                     {
-                        node2.CheckState = ((!group2.defaultcheck) ? CheckState.Unchecked : CheckState.Checked);
+                        child.CheckState = ((!subGroup.defaultcheck) ? CheckState.Unchecked : CheckState.Checked);
                     }
-                    node.Nodes.Add(node2);
-                    if (group2.Extensions.Count + group2.Groups.Count > 0)
+                    node.Nodes.Add(child);
+                    if (subGroup.Extensions.Count + subGroup.Groups.Count > 0)
                     {
-                        AddChild(node2, group2);
+                        AddChild(child, subGroup);
                     }
                 }
                 foreach (CategoryHelper.Extension extension in group.Extensions)
                 {
-                    CategoryHelper.Extension extension2 = extension;
                     // Extensions are shown as "*.name", while groups show a translated name.
-                    node2 = new Node(string.Format("*.{0}", extension2.name));
-                    node2.Description = MainForm.mainform.categoryHelper.GetDescriptionTranslate(extension2.description);
-                    node2.Tag = extension2;
-                    node2.Parent = node;
-                    node2.Image = MainForm.mainform.categoryHelper.GetPic(extension2);
+                    child = new Node(string.Format("*.{0}", extension.name));
+                    child.Description = MainForm.mainform.categoryHelper.GetDescriptionTranslate(extension.description);
+                    child.Tag = extension;
+                    child.Parent = node;
+                    child.Image = MainForm.mainform.categoryHelper.GetPic(extension);
                     if (node.CheckState == CheckState.Checked)
                     {
-                        node2.CheckState = node.CheckState;
+                        child.CheckState = node.CheckState;
                     }
                     else
                     {
-                        node2.CheckState = ((!extension2.defaultcheck) ? CheckState.Unchecked : CheckState.Checked);
+                        child.CheckState = ((!extension.defaultcheck) ? CheckState.Unchecked : CheckState.Checked);
                     }
-                    node.Nodes.Add(node2);
+                    node.Nodes.Add(child);
                 }
             }
             else
             {
-                CategoryHelper.Extension extension3 = xmlitem as CategoryHelper.Extension;
-                Node node3 = new Node(string.Format("*.{0}", extension3.name));
-                node3.Description = MainForm.mainform.categoryHelper.GetDescriptionTranslate(extension3.description);
-                node3.Tag = extension3;
-                node3.Parent = node;
-                node3.Image = MainForm.mainform.categoryHelper.GetPic(extension3);
+                CategoryHelper.Extension extension = xmlitem as CategoryHelper.Extension;
+                Node child = new Node(string.Format("*.{0}", extension.name));
+                child.Description = MainForm.mainform.categoryHelper.GetDescriptionTranslate(extension.description);
+                child.Tag = extension;
+                child.Parent = node;
+                child.Image = MainForm.mainform.categoryHelper.GetPic(extension);
                 if (node.CheckState == CheckState.Checked)
                 {
-                    node3.CheckState = node.CheckState;
+                    child.CheckState = node.CheckState;
                 }
                 else
                 {
-                    node3.CheckState = ((!extension3.defaultcheck) ? CheckState.Unchecked : CheckState.Checked);
+                    child.CheckState = ((!extension.defaultcheck) ? CheckState.Unchecked : CheckState.Checked);
                 }
-                node.Nodes.Add(node3);
+                node.Nodes.Add(child);
             }
         }
 
@@ -315,7 +314,7 @@ namespace DuplicateFileRemover.CategoryEditor
         /// </summary>
         public List<string> GetExtensionForSearch()
         {
-            List<string> obj = new List<string>();
+            List<string> list = new List<string>();
             if (treeSearchTypes.Root.Children.Count > 0)
             {
                 // A checked first top-level node means search every type, so collection is skipped
@@ -323,33 +322,33 @@ namespace DuplicateFileRemover.CategoryEditor
                 // the view node.
                 if (((Node)treeSearchTypes.Root.Children[0].Tag).CheckState != CheckState.Checked)
                 {
-                    foreach (TreeNodeAdv allNode in treeSearchTypes.AllNodes)
+                    foreach (TreeNodeAdv treeNode in treeSearchTypes.AllNodes)
                     {
                         // AddChild gives extension nodes no children, so every extension is a
                         // leaf. A group with no children is also a leaf, but the Extension test
                         // below filters it out.
-                        if (allNode.Children.Count == 0)
+                        if (treeNode.Children.Count == 0)
                         {
-                            Node node = allNode.Tag as Node;
+                            Node node = treeNode.Tag as Node;
                             if (node.CheckState == CheckState.Checked && node.Tag is CategoryHelper.Extension)
                             {
                                 CategoryHelper.Extension extension = node.Tag as CategoryHelper.Extension;
                                 // One extension name can sit under several groups. Each name is
                                 // added once.
-                                if (!obj.Contains(extension.name))
+                                if (!list.Contains(extension.name))
                                 {
-                                    obj.Add(extension.name);
+                                    list.Add(extension.name);
                                 }
                             }
                         }
                     }
                 }
             }
-            if (obj.Count == 0)
+            if (list.Count == 0)
             {
-                obj.Add("*.*");
+                list.Add("*.*");
             }
-            return obj;
+            return list;
         }
 
         private void treeSearchTypes_SelectionChanged(object sender, EventArgs e)
@@ -470,7 +469,7 @@ namespace DuplicateFileRemover.CategoryEditor
                 Node node = property.Tag as Node;
                 if (node.Parent != null && node.Parent.Tag is CategoryHelper.BaseItem)
                 {
-                    Node node2 = node.Parent;
+                    Node parent = node.Parent;
                     // The selection is moved to the next sibling, or else to the parent, before
                     // removal, so it never points at a removed node.
                     if (node.NextNode != null)
@@ -479,10 +478,10 @@ namespace DuplicateFileRemover.CategoryEditor
                     }
                     else
                     {
-                        treeSearchTypes.SelectedNode = treeSearchTypes.FindNodeByTag(node2);
+                        treeSearchTypes.SelectedNode = treeSearchTypes.FindNodeByTag(parent);
                     }
                     // Only the tree node is removed. The save on OK reads the tree model.
-                    node2.Nodes.Remove(node);
+                    parent.Nodes.Remove(node);
                 }
             }
         }

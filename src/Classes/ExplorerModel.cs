@@ -49,22 +49,22 @@ namespace DuplicateFileRemover.Classes
 
         private void GetFoldersForSearchHelper(TreeNodeAdv node, List<string> result)
         {
-            MyNode NodeControl;
+            MyNode folderNode;
 
             // The root has no Tag of its own and is never added; only its children are walked.
             if (node.Parent != null)
             {
-                NodeControl = (MyNode)node.Tag;
+                folderNode = (MyNode)node.Tag;
 
                 // Indeterminate and Unchecked nodes are both descended, since a partly ticked
                 // folder can hold fully ticked subfolders.
-                if (NodeControl.CheckState != CheckState.Checked)
+                if (folderNode.CheckState != CheckState.Checked)
                 {
                     foreach (TreeNodeAdv item in node.Children)
                         GetFoldersForSearchHelper(item, result);
                 }
                 else
-                    result.Add(NodeControl.Tag.ToString());
+                    result.Add(folderNode.Tag.ToString());
             }
             else
             {
@@ -249,9 +249,9 @@ namespace DuplicateFileRemover.Classes
                 hIcon = Win32Functions.SHGetFileInfo(Filename, 0, ref fileInfo,
   (uint)Marshal.SizeOf(fileInfo), (uint)Win32Functions.SHGFI_ICON | (uint)Win32Functions.SHGFI_SMALLICON);
                 using (System.Drawing.Icon ico = System.Drawing.Icon.FromHandle(fileInfo.hIcon))
-                using (System.Drawing.Bitmap InstallBmp = ico.ToBitmap())
+                using (System.Drawing.Bitmap iconBmp = ico.ToBitmap())
                 {
-                    Bitmap bmpn = new Bitmap(InstallBmp, 16, 16);
+                    Bitmap bmpn = new Bitmap(iconBmp, 16, 16);
                     return bmpn;
                 }
 

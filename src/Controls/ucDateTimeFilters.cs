@@ -109,7 +109,7 @@ namespace DuplicateFileRemover.Controls
             cb.Items.Add(Constants.constants.cbEnum8);
 
             // Item 0 must remain the non-preset entry, since the handlers treat index 0 as no
-            // action and subtract 1 before calling SetDate.
+            // action and subtract 1 before calling GetPresetDate.
             cb.SelectedIndex = 0;
         }
         #endregion
@@ -143,11 +143,11 @@ namespace DuplicateFileRemover.Controls
 
         #region SelectedIndexChanged
         /// <summary>
-        /// This function sets the date, and returns that date back.
+        /// This function works out the date of a preset, and returns that date.
         /// </summary>
         /// <param name="i">The date that needs to be set.</param>
         /// <returns>The date that needs to be set set as a DateTime</returns>
-        private DateTime SetDate(int i)      
+        private DateTime GetPresetDate(int i)      
         {
             DateTime dt;
             int iMonth;
@@ -265,11 +265,11 @@ namespace DuplicateFileRemover.Controls
         {
             if (cbCreated.SelectedIndex == 0) return;
 
-            // Item 0 of the list is not a preset, so index 1 maps to SetDate(0) (one week) and
-            // index 8 maps to SetDate(7) (ten years). The start is set before the end. If the new
+            // Item 0 of the list is not a preset, so index 1 maps to GetPresetDate(0) (one week) and
+            // index 8 maps to GetPresetDate(7) (ten years). The start is set before the end. If the new
             // start passes the old end, the start's ValueChanged handler pushes the end forward,
             // and the next line then sets the end to now.
-            dCreatedS.Value = SetDate(cbCreated.SelectedIndex - 1);
+            dCreatedS.Value = GetPresetDate(cbCreated.SelectedIndex - 1);
             dCreatedE.Value = DateTime.Now;
             // Resetting to item 0 fires this handler again, and the guard above ends it at once.
             // It also lets the same preset be picked twice in a row.
@@ -280,7 +280,7 @@ namespace DuplicateFileRemover.Controls
         {
             if (cbModified.SelectedIndex == 0) return;
 
-            dModifiedS.Value = SetDate(cbModified.SelectedIndex - 1);
+            dModifiedS.Value = GetPresetDate(cbModified.SelectedIndex - 1);
             dModifiedE.Value = DateTime.Now;
             cbModified.SelectedIndex = 0;
         }
@@ -289,7 +289,7 @@ namespace DuplicateFileRemover.Controls
         {
             if (cbAccessed.SelectedIndex == 0) return;
 
-            dAccessedS.Value = SetDate(cbAccessed.SelectedIndex - 1);
+            dAccessedS.Value = GetPresetDate(cbAccessed.SelectedIndex - 1);
             dAccessedE.Value = DateTime.Now;
             cbAccessed.SelectedIndex = 0;
         }

@@ -87,16 +87,16 @@ namespace DuplicateFileRemover.FormAdwancedSettings
 
         // "C:\Data\Docs" becomes ["C:", "Data", "Docs"]. The first part is matched against root
         // tags with separators removed, the rest against child Text, ignoring case.
-        string[] sub_e=folders[index].Split(Path.DirectorySeparatorChar);
-        CheckQueue(sub_e, model);
+        string[] pathParts=folders[index].Split(Path.DirectorySeparatorChar);
+        CheckQueue(pathParts, model);
       }
       isWorking = false;
     }
 
-    private void CheckQueue(string[] sub_e, ExplorerModel model) {
+    private void CheckQueue(string[] pathParts, ExplorerModel model) {
       TreeNodeAdv _node = null;
       for ( int i = 0; i < tree.Root.Children.Count; ++i )
-        if ( sub_e[0].ToLower() == ( ( MyNode ) tree.Root.Children[i].Tag ).Tag.ToString().Replace( Path.DirectorySeparatorChar.ToString(), "" ).ToLower() ) {
+        if ( pathParts[0].ToLower() == ( ( MyNode ) tree.Root.Children[i].Tag ).Tag.ToString().Replace( Path.DirectorySeparatorChar.ToString(), "" ).ToLower() ) {
           _node = tree.Root.Children[i];
           break;
         }
@@ -104,14 +104,14 @@ namespace DuplicateFileRemover.FormAdwancedSettings
       if ( _node == null || ( ( MyNode ) _node.Tag ).CheckState == CheckState.Checked )
         return;
 
-      for ( int sub_index = 1; sub_index < sub_e.Length; ++sub_index ) {
-        if ( sub_index + 1 <= sub_e.Length ) {
+      for ( int sub_index = 1; sub_index < pathParts.Length; ++sub_index ) {
+        if ( sub_index + 1 <= pathParts.Length ) {
           _node.Expand();
         }
         // If no child matches a part, _node stays at the deepest match, and that ancestor gets
         // checked instead.
         for ( int j = 0; j < _node.Children.Count; ++j )
-          if ( sub_e[sub_index].ToLower() == ( ( MyNode ) _node.Children[j].Tag ).Text.ToLower() ) {
+          if ( pathParts[sub_index].ToLower() == ( ( MyNode ) _node.Children[j].Tag ).Text.ToLower() ) {
             lastindex = j;
             _node = _node.Children[j];
             break;

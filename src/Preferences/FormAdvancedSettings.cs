@@ -77,12 +77,12 @@ namespace DuplicateFileRemover.Preferences
             TreeModel tm = new TreeModel();
 
             AdvancedSettingsEnum set = AdvancedSettingsEnum.DateTime;
-            Node root = new Node(string.Format("{0}", Constants.constants.FormAdvancedSettingsMenuFiltersDateTime));
-            root.Tag = set;
+            Node dateTime = new Node(string.Format("{0}", Constants.constants.FormAdvancedSettingsMenuFiltersDateTime));
+            dateTime.Tag = set;
             // Icon keys are the enum member names, e.g. "DateTime". A missing key gives a node
             // with no icon, so renaming a member needs the key in imagesMenu renamed too.
-            root.Image = imagesMenu.Images[set.ToString()];
-            tm.Nodes.Add(root);
+            dateTime.Image = imagesMenu.Images[set.ToString()];
+            tm.Nodes.Add(dateTime);
             
             set = AdvancedSettingsEnum.Size;
             Node sizes = new Node(string.Format("{0}", Constants.constants.FormAdvancedSettingsMenuFiltersSize));
@@ -91,10 +91,10 @@ namespace DuplicateFileRemover.Preferences
             tm.Nodes.Add(sizes);
 
             set = AdvancedSettingsEnum.Attributes;
-            Node extensions = new Node(string.Format("{0}", Constants.constants.FormAdvancedSettingsMenuFiltersAttributes));
-            extensions.Tag = set;
-            extensions.Image = imagesMenu.Images[set.ToString()];
-            tm.Nodes.Add(extensions);
+            Node attributes = new Node(string.Format("{0}", Constants.constants.FormAdvancedSettingsMenuFiltersAttributes));
+            attributes.Tag = set;
+            attributes.Image = imagesMenu.Images[set.ToString()];
+            tm.Nodes.Add(attributes);
             
             set = AdvancedSettingsEnum.ExcludeFolders;
             Node excludefolders = new Node(Constants.constants.FormAdvancedSettingsMenuExcludeFolders);

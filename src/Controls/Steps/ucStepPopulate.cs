@@ -45,7 +45,7 @@ namespace DuplicateFileRemover.Controls.Steps
 
         private System.Windows.Forms.Timer nextStepTimer = new System.Windows.Forms.Timer();
         private System.Windows.Forms.Timer updater = new System.Windows.Forms.Timer();
-        private int nt = 0;
+        private int secondsLeft = 0;
         private long time = 0;
         private string currentpath = string.Empty;
         private long sizefilterinbytes = 0;
@@ -176,7 +176,7 @@ namespace DuplicateFileRemover.Controls.Steps
                     MainForm.mainform.btnNext.Enabled = true;
                     MainForm.mainform.btnBack.Enabled = true;
                     MainForm.mainform.btnNext.Focus();                    
-                    nt = NextTime;
+                    secondsLeft = NextTime;
                     progress.Value = progress.Maximum;
                     nextStepTimer.Interval = 1000;
                     nextStepTimer.Start();
@@ -194,16 +194,16 @@ namespace DuplicateFileRemover.Controls.Steps
         {
             if (MainForm.mainform.ActiveControl == MainForm.mainform.btnNext)
             {
-                if (nt > 0)
+                if (secondsLeft > 0)
                 {
-                    MainForm.mainform.StepBottomTitle.BottomText = String.Format(Constants.constants.stepPopulateBottomTextTimer, nt);
-                    nt--;
+                    MainForm.mainform.StepBottomTitle.BottomText = String.Format(Constants.constants.stepPopulateBottomTextTimer, secondsLeft);
+                    secondsLeft--;
                 }
                 else
                 {
                     nextStepTimer.Stop();
                     MainForm.mainform.StepBottomTitle.BottomText = Constants.constants.stepPopulateBottomText;
-                    nt = NextTime;
+                    secondsLeft = NextTime;
                     MainForm.mainform.wizard.Step+=1;
                 }
             }
@@ -417,17 +417,17 @@ namespace DuplicateFileRemover.Controls.Steps
                            info.LastWriteTime > Settings.settings.DateModifiedEnd) Result = false;
 
 
-                long curlng = 0;
+                long length = 0;
                 try
                 {
-                    curlng = info.Length;
+                    length = info.Length;
                 }
                 catch
                 {
                     Result = false;
                 }
 
-                file.size = curlng;
+                file.size = length;
                 if (Result)
                     if (Settings.settings.isSizeFilter)
                     {
@@ -762,10 +762,10 @@ namespace DuplicateFileRemover.Controls.Steps
         
         private void DrawSize(DrawListViewSubItemEventArgs e, Extension ext)
         {
-            long tst = 1;
-            if (ext.size > 0) tst = ext.size;
+            long size = 1;
+            if (ext.size > 0) size = ext.size;
             long mx = maxsize == 0 ? 1 : maxsize;
-            int percent = (int)((100 * tst) / mx);
+            int percent = (int)((100 * size) / mx);
             if (percent == 0) percent = 1;
             Rectangle r = new Rectangle(e.Bounds.Left + 2, e.Bounds.Top + 2, percent, e.Bounds.Height - 4);
             using (Brush brush = GetBrush(percent, r))

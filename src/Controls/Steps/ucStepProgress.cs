@@ -466,9 +466,9 @@ namespace DuplicateFileRemover.Controls.Steps
         {
             if (e.Argument != null)
             {
-                Dictionary<string, FileElement> al = e.Argument as Dictionary<string, FileElement>;
+                Dictionary<string, FileElement> files = e.Argument as Dictionary<string, FileElement>;
                 
-                foreach (FileElement fi in al.Values)
+                foreach (FileElement fi in files.Values)
                 {                    
                     // This is written on the worker thread and read by UpdateScreen on the UI
                     // thread for the status line.
@@ -981,7 +981,7 @@ namespace DuplicateFileRemover.Controls.Steps
             if (fileMenu.Tag != null)
             {
                 // The /select switch opens the containing folder with the file highlighted.
-                Utils.SafeProcessStart(Win32Functions.wins() + "\\explorer.exe", "/select, " + (fileMenu.Tag as FileNode).fullName);
+                Utils.SafeProcessStart(Win32Functions.GetWindowsFolder() + "\\explorer.exe", "/select, " + (fileMenu.Tag as FileNode).fullName);
             }
         }
 
@@ -1101,24 +1101,24 @@ namespace DuplicateFileRemover.Controls.Steps
         // Намжали Удалить кнопку
         private void btnDelete_MyClick(object sender, EventArgs e)
         {
-            Action delete = new Action(Action.SelecteAction.delete, fileanalize);
-            delete.StartAction(GetFiles(GlobalListFiles));
+            Action action = new Action(Action.SelecteAction.delete, fileanalize);
+            action.StartAction(GetFiles(GlobalListFiles));
             UpdateScreen();
         }
 
         // Нажали Перенести
         private void brnMove_MyClick(object sender, EventArgs e)
         {
-            Action delete = new Action(Action.SelecteAction.move, fileanalize);
-            delete.StartAction(GetFiles(GlobalListFiles));
+            Action action = new Action(Action.SelecteAction.move, fileanalize);
+            action.StartAction(GetFiles(GlobalListFiles));
             UpdateScreen();
         }
 
         // Нажали Скопировать
         private void btnCopy_MyClick(object sender, EventArgs e)
         {
-            Action delete = new Action(Action.SelecteAction.copy, fileanalize);
-            delete.StartAction(GetFiles(GlobalListFiles));
+            Action action = new Action(Action.SelecteAction.copy, fileanalize);
+            action.StartAction(GetFiles(GlobalListFiles));
             UpdateScreen();
         }
 
@@ -1129,8 +1129,8 @@ namespace DuplicateFileRemover.Controls.Steps
             // Otherwise the user is only shown a message.
             if ((Settings.settings.FindCriterias & Settings.FindCriteria.IgnoreHardlink) > 0)
             {
-                Action delete = new Action(Action.SelecteAction.hardlink, fileanalize);
-                delete.StartAction(GetFiles(GlobalListFiles));
+                Action action = new Action(Action.SelecteAction.hardlink, fileanalize);
+                action.StartAction(GetFiles(GlobalListFiles));
                 UpdateScreen();
             }
             else

@@ -279,10 +279,10 @@ namespace DuplicateFileRemover.Controls.Steps
                             if (n.CheckState == System.Windows.Forms.CheckState.Checked)
                                 if (n.Tag is CategoryHelper.Extension)
                                 {
-                                    var json = n.Tag as CategoryHelper.Extension;
+                                    var extension = n.Tag as CategoryHelper.Extension;
                                     // An extension listed under two groups is added once.
-                                    if (!list.Contains(json.name))
-                                        list.Add(json.name);
+                                    if (!list.Contains(extension.name))
+                                        list.Add(extension.name);
                                 }
                         }
                     }

@@ -149,16 +149,16 @@ namespace DuplicateFileRemover.Controls.Steps
             Settings.settings.RegisteredPlugins = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<IPlugin>>();
             PluginHelper pluginsLoader = new PluginHelper(Application.StartupPath, Settings.settings.RegisteredPlugins);
 
-            System.Collections.Generic.List<IPlugin> pluginExceptions = new System.Collections.Generic.List<IPlugin>();
-            // One plugin can sit in more than one list. pluginExceptions keeps it to a single row.
+            System.Collections.Generic.List<IPlugin> addedPlugins = new System.Collections.Generic.List<IPlugin>();
+            // One plugin can sit in more than one list. addedPlugins keeps it to a single row.
             foreach (System.Collections.Generic.List<IPlugin> plugins in Settings.settings.RegisteredPlugins.Values)
             {
                 foreach (IPlugin plugin in plugins)
                 {
                     //If we get single instance of plugin (avoid incorrect dictionary data)
-                    if (!pluginExceptions.Contains(plugin))
+                    if (!addedPlugins.Contains(plugin))
                     {
-                        pluginExceptions.Add(plugin);
+                        addedPlugins.Add(plugin);
                         //General list
                         ListViewItem listViewItem = new ListViewItem(plugin.PluginInfo.name);
                         // Setting Checked fires ItemChecked, which writes the same value back to
@@ -176,7 +176,7 @@ namespace DuplicateFileRemover.Controls.Steps
                     }
                 }
             }
-            pluginExceptions.Clear();
+            addedPlugins.Clear();
         }
 
         private void lvPlugins_ItemChecked(object sender, ItemCheckedEventArgs e)
