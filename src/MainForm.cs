@@ -68,7 +68,7 @@ namespace DuplicateFileRemover
             {
                 if (Settings.IsJapanVersion)
                 {
-                    Text = String.Format("{0}", "Duplicate File Remover");
+                    Text = "Duplicate File Remover";
                 }
                 else
                 {

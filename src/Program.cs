@@ -58,8 +58,7 @@ namespace DuplicateFileRemover
                             // Each match needs a public parameterless constructor.
                             if (type.GetInterface("IPlugin", true) != null)
                             {
-                                DfrLibrary.IPlugin plugin = null;
-                                plugin = (DfrLibrary.IPlugin)Activator.CreateInstance(type);
+                                DfrLibrary.IPlugin plugin = (DfrLibrary.IPlugin)Activator.CreateInstance(type);
                                 foreach (var pluginExt in plugin.PluginInfo.supportExtensions)
                                 {
                                     // Keys are lowercased. An extension listed twice by one plugin
@@ -114,14 +113,12 @@ namespace DuplicateFileRemover
             Dictionary<DfrLibrary.IPlugin, DfrLibrary.ResultFileInfo> results = new Dictionary<DfrLibrary.IPlugin, DfrLibrary.ResultFileInfo>();
             if (fileelement.extensionFree != null)
             {
-                DfrLibrary.IPlugin d;
                 if (Settings.settings.RegisteredPlugins.ContainsKey("*.*"))
                 {
                     foreach (var plugin in Settings.settings.RegisteredPlugins["*.*"])
                     {
-                        d = plugin;
-                        if (d.Enable)
-                            results[d] = GetInfoFromPlugin(fileelement, d);
+                        if (plugin.Enable)
+                            results[plugin] = GetInfoFromPlugin(fileelement, plugin);
                     }
                 }
 
@@ -129,9 +126,8 @@ namespace DuplicateFileRemover
                 {
                     foreach (var plugin in Settings.settings.RegisteredPlugins[fileelement.extensionFree])
                     {
-                        d = plugin;
-                        if (d.Enable)
-                            results[d] = GetInfoFromPlugin(fileelement, d);
+                        if (plugin.Enable)
+                            results[plugin] = GetInfoFromPlugin(fileelement, plugin);
                     }
                 }
             }
@@ -166,13 +162,11 @@ namespace DuplicateFileRemover
         public static bool CompareWithPlugin(DfrLibrary.FileNode file1, DfrLibrary.FileNode file2, DfrLibrary.Progress progress)
         {
             bool found = false;
-            DfrLibrary.IPlugin d;
             if (Settings.settings.RegisteredPlugins.ContainsKey("*.*"))
             {
                 foreach (var plugin in Settings.settings.RegisteredPlugins["*.*"])
                 {
-                    d = plugin;
-                    found = CompareFile(d, file1, file2, progress);
+                    found = CompareFile(plugin, file1, file2, progress);
                     if (found)
                     {
                         break;
@@ -186,8 +180,7 @@ namespace DuplicateFileRemover
                     {
                         foreach (var plugin in Settings.settings.RegisteredPlugins[file1.extension])
                         {
-                            d = plugin;
-                            found = CompareFile(d, file1, file2, progress);
+                            found = CompareFile(plugin, file1, file2, progress);
                             if (found)
                             {
                                 break;
@@ -211,17 +204,15 @@ namespace DuplicateFileRemover
             string previewText = null;
             if (filenode.extension != null)
             {
-                DfrLibrary.IPlugin d;
                 if (previewText == null)
                     if (Settings.settings.RegisteredPlugins.ContainsKey("*.*"))
                     {
                         foreach (var plugin in Settings.settings.RegisteredPlugins["*.*"])
                         {
-                            d = plugin;
-                            if (filenode.results.ContainsKey(d) && filenode.results[d] != null)
-                                previewText = d.GetPreview(filenode.results[d].result, filenode);
+                            if (filenode.results.ContainsKey(plugin) && filenode.results[plugin] != null)
+                                previewText = plugin.GetPreview(filenode.results[plugin].result, filenode);
                             else
-                                previewText = d.GetPreview(null, filenode);
+                                previewText = plugin.GetPreview(null, filenode);
                             if (previewText != null)
                             {
                                 break;
@@ -234,11 +225,10 @@ namespace DuplicateFileRemover
                     {
                         foreach (var plugin in Settings.settings.RegisteredPlugins[filenode.extension])
                         {
-                            d = plugin;
-                            if (filenode.results.ContainsKey(d) && filenode.results[d] != null)
-                                previewText = d.GetPreview(filenode.results[d].result, filenode);
+                            if (filenode.results.ContainsKey(plugin) && filenode.results[plugin] != null)
+                                previewText = plugin.GetPreview(filenode.results[plugin].result, filenode);
                             else
-                                previewText = d.GetPreview(null, filenode);
+                                previewText = plugin.GetPreview(null, filenode);
                             if (previewText != null)
                             {
                                 break;
@@ -308,7 +298,7 @@ namespace DuplicateFileRemover
             // Must run after the language is chosen and before Constants is created, whose strings
             // the elevation prompt below uses.
             IniFile.SetPath(Settings.settings.Language);
-            Constants constants = new Constants();
+            new Constants();
 
             if (!hasAdministrativeRight)
             {

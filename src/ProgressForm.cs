@@ -558,10 +558,9 @@ namespace DuplicateFileRemover
                 newNode.status = StatusNode.normal;
                 if (Settings.settings.UseAutoDefainOriginal)
                     OriginalDetector.DetectOriginal(newNode);
-                GroupNode groupgNode = node.group;            
                 // The copy is added to the analysis only after File.Copy has succeeded. A failed
                 // copy leaves the group unchanged.
-                Analize.AddFile(groupgNode, newNode, false);
+                Analize.AddFile(node.group, newNode, false);
             }
             catch (Exception e)
             {

@@ -140,8 +140,7 @@ namespace DuplicateFileRemover
 			try
 			{
 				// Reads default web browser info from the registry.
-				string value;
-				value =	(string)Microsoft.Win32.Registry.GetValue(
+				string value =	(string)Microsoft.Win32.Registry.GetValue(
 					Microsoft.Win32.Registry.ClassesRoot + 
 					"\\\\http\\\\shell\\\\open\\\\command", "", "nothing");
 				value = value.Trim(new char[]{'"'}).ToLower();

@@ -23,18 +23,17 @@ namespace DuplicateFileRemover.CategoryEditor
 
             private static string GetMessageFromResource(string resourceId)
             {
-                string text = resourceId;
-                if (text != null)
+                if (resourceId != null)
                 {
-                    if (text == "CategoryEditorFormClmName")
+                    if (resourceId == "CategoryEditorFormClmName")
                     {
                         return Constants.constants.CategoryEditorFormClmName;
                     }
-                    if (text == "CategoryEditorFormClmDescription")
+                    if (resourceId == "CategoryEditorFormClmDescription")
                     {
                         return Constants.constants.CategoryEditorFormClmDescription;
                     }
-                    if (text == "CategoryEditorFormIsChecked")
+                    if (resourceId == "CategoryEditorFormIsChecked")
                     {
                         return Constants.constants.CategoryEditorFormIsChecked;
                     }

@@ -49,12 +49,10 @@ namespace DuplicateFileRemover.Classes
 
         private void GetFoldersForSearchHelper(TreeNodeAdv node, List<string> result)
         {
-            MyNode folderNode;
-
             // The root has no Tag of its own and is never added; only its children are walked.
             if (node.Parent != null)
             {
-                folderNode = (MyNode)node.Tag;
+                MyNode folderNode = (MyNode)node.Tag;
 
                 // Indeterminate and Unchecked nodes are both descended, since a partly ticked
                 // folder can hold fully ticked subfolders.
@@ -244,15 +242,13 @@ namespace DuplicateFileRemover.Classes
 
             try
             {
-                IntPtr hIcon;
                 Win32Functions.SHFILEINFO fileInfo = new Win32Functions.SHFILEINFO();
-                hIcon = Win32Functions.SHGetFileInfo(Filename, 0, ref fileInfo,
-  (uint)Marshal.SizeOf(fileInfo), (uint)Win32Functions.SHGFI_ICON | (uint)Win32Functions.SHGFI_SMALLICON);
+                Win32Functions.SHGetFileInfo(Filename, 0, ref fileInfo,
+  (uint)Marshal.SizeOf(fileInfo), Win32Functions.SHGFI_ICON | Win32Functions.SHGFI_SMALLICON);
                 using (System.Drawing.Icon ico = System.Drawing.Icon.FromHandle(fileInfo.hIcon))
                 using (System.Drawing.Bitmap iconBmp = ico.ToBitmap())
                 {
-                    Bitmap bmpn = new Bitmap(iconBmp, 16, 16);
-                    return bmpn;
+                    return new Bitmap(iconBmp, 16, 16);
                 }
 
             }
@@ -288,12 +284,11 @@ namespace DuplicateFileRemover.Classes
         public IEnumerable GetChildren(TreePath treePath)
         {
 
-            string[] drives;
             expanded.Add(treePath);
             // Drives
             if (treePath.FullPath.Length == 0)
             {
-                drives = System.IO.Directory.GetLogicalDrives();
+                string[] drives = System.IO.Directory.GetLogicalDrives();
                 foreach (string drive in drives)
                 {
                     DriveInfo diDrive = new DriveInfo(drive); ;

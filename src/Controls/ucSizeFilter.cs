@@ -38,7 +38,7 @@ namespace DuplicateFileRemover.Controls
             }
             // NumericUpDown throws if the value lies outside Minimum..Maximum; Minimum is left at
             // 0, so a negative stored value fails here.
-            numericUD.Value = (decimal)Settings.settings.SizeFilterValue;
+            numericUD.Value = Settings.settings.SizeFilterValue;
             switch (Settings.settings.SizeType)
             {
                 case Settings.SizeTypeEnum.BYTE: cbSizeDes.SelectedIndex = 0; break;

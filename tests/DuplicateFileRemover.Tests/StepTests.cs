@@ -33,7 +33,7 @@ namespace DuplicateFileRemover.Tests
 
             // A click on the partly ticked parent clears it: the parent is not left among the ticked folders.
             Ui(() => Main.wizard.Step = 3);
-            var parent = (MyNode)Ui(() => tree.AllNodes.Select(n => n.Tag).Cast<MyNode>().Single(n => n.Tag.ToString() == Path.GetDirectoryName(dir)));
+            var parent = Ui(() => tree.AllNodes.Select(n => n.Tag).Cast<MyNode>().Single(n => n.Tag.ToString() == Path.GetDirectoryName(dir)));
             Ui(() => { parent.CheckState = CheckState.Unchecked; Call(tree.Model, "ChangeNodeCheck", parent); });
             Assert.DoesNotContain(Path.GetDirectoryName(dir), Ui(() => (List<string>)tree.Model.GetType().GetProperty("CheckedNodes").GetValue(tree.Model)));
         }

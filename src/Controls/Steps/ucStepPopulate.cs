@@ -466,13 +466,13 @@ namespace DuplicateFileRemover.Controls.Steps
                 switch (Settings.settings.SizeType)
                 {
                     case Settings.SizeTypeEnum.KB:
-                        return (long)(Settings.settings.SizeFilterValue) * 1024;
+                        return Settings.settings.SizeFilterValue * 1024;
                     case Settings.SizeTypeEnum.MB:
-                        return (long)(Settings.settings.SizeFilterValue) * 1024 * 1024;
+                        return Settings.settings.SizeFilterValue * 1024 * 1024;
                     case Settings.SizeTypeEnum.GB:
-                        return (long)(Settings.settings.SizeFilterValue) * 1024 * 1024 * 1024;
+                        return Settings.settings.SizeFilterValue * 1024 * 1024 * 1024;
                     default:
-                        return (long)(Settings.settings.SizeFilterValue);
+                        return Settings.settings.SizeFilterValue;
                 }
             }
         }
@@ -663,9 +663,8 @@ namespace DuplicateFileRemover.Controls.Steps
                     name = path.Remove(0, path.LastIndexOf(Path.DirectorySeparatorChar)+1);
             }
             String id = (SkippedElements.Count+1).ToString() + ".";
-            String fname = String.Format("{0}",name);
             ListViewItem item = new ListViewItem(id);
-            item.SubItems.Add(fname);
+            item.SubItems.Add(name);
             item.SubItems.Add(path);
             item.SubItems.Add(message);
             item.ImageIndex = isfiltered ? 0 : 1;
@@ -718,8 +717,7 @@ namespace DuplicateFileRemover.Controls.Steps
 
         private Brush GetBrush(int percent, Rectangle r)
         {
-            Brush h = new SolidBrush(Color.FromArgb(percent * 2 + 40, percent > 50 ? 100 : 161 - percent, percent > 50 ? 50 : 226));
-            return h;
+            return new SolidBrush(Color.FromArgb(percent * 2 + 40, percent > 50 ? 100 : 161 - percent, percent > 50 ? 50 : 226));
         }
 
         private void lvStatistic_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)

@@ -942,9 +942,7 @@ namespace DuplicateFileRemover.Controls.Steps
         // Оригиналов
         private void ReInitOriginals()
         {
-            int Count = fileanalize.GetGroups.Count;
-
-            for (int i = Count - 1; i >= 0; i--)
+            for (int i = fileanalize.GetGroups.Count - 1; i >= 0; i--)
             {
                 // The original of each group is chosen again. Then the group's marks are refreshed
                 // through its original's CheckParrent.
@@ -1056,7 +1054,7 @@ namespace DuplicateFileRemover.Controls.Steps
                     // Every column here inherits Fill from the grid, so the weights are
                     // 200+150+150+100+100+100 = 800. With 800 px free, Name should get 200 px, and
                     // never less than its MinimumWidth of 100.
-                    int newWidth = Math.Max((int)(((float)column.FillWeight / totalWeight) * (float)totalWidth),
+                    int newWidth = Math.Max((int)((column.FillWeight / totalWeight) * (float)totalWidth),
                             column.MinimumWidth);
                     // A relayout is forced only when a column has fallen below 90% of its target
                     // width. For example, 170 px against a 200 px target gives a ratio of 0.85.
@@ -1082,8 +1080,7 @@ namespace DuplicateFileRemover.Controls.Steps
             // not already deleted are returned, in reverse list order.
             lock (list)
             {
-                int _TotalCount = list.Count;
-                for (int i = _TotalCount - 1; i >= 0; i--)
+                for (int i = list.Count - 1; i >= 0; i--)
                 {
                     BaseNode node = list[i];
                     if (node is FileNode)

@@ -134,15 +134,14 @@ namespace DuplicateFileRemover.Controls.Steps
                 }
                 foreach (var item in xmldata.Extensions)
                 {
-                    var e = item as CategoryHelper.Extension;
                     // The name is kept without a wildcard: name "jpg" is shown as "*.jpg" and
                     // returned as "jpg" by GetExtensionForSearch.
-                    n = new Node("*." + e.name);
-                    n.Description = MainForm.mainform.categoryHelper.GetDescriptionTranslate(e.description);
-                    n.Tag = e;
+                    n = new Node("*." + item.name);
+                    n.Description = MainForm.mainform.categoryHelper.GetDescriptionTranslate(item.description);
+                    n.Tag = item;
                     n.Parent = node;
-                    n.Image = MainForm.mainform.categoryHelper.GetPic(e);
-                    n.CheckState = e.defaultcheck ?
+                    n.Image = MainForm.mainform.categoryHelper.GetPic(item);
+                    n.CheckState = item.defaultcheck ?
                         System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
                     node.Nodes.Add(n);
 
