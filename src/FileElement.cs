@@ -66,7 +66,7 @@ namespace DuplicateFileRemover {
         /// <summary>
         /// Setting this also fills extensionFree: ".TXT" and "TXT" both give "txt".
         /// </summary>
-        public string @extension
+        public string extension
         {
             get { return ext; }
             set

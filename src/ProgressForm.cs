@@ -447,7 +447,7 @@ namespace DuplicateFileRemover
                         // later clashes in this run are skipped without asking.
                         if (fileexistsaction == FileExistsAction.Rename)
                             UserAction(CMFolder, name);
-                        switch ((fileexistsaction))
+                        switch (fileexistsaction)
                         {
                             case FileExistsAction.AutorenameAll: autorename = true; break;
                             case FileExistsAction.Autorename: singleAutorenameFile = true; fileexistsaction = FileExistsAction.Rename; break;
@@ -508,7 +508,7 @@ namespace DuplicateFileRemover
                     {
                         if (fileexistsaction == FileExistsAction.Rename)
                             UserAction(CMFolder, name);
-                        switch ((fileexistsaction))
+                        switch (fileexistsaction)
                         {
                             case FileExistsAction.AutorenameAll: autorename = true; break;
                             case FileExistsAction.Autorename: singleAutorenameFile = true; fileexistsaction = FileExistsAction.Rename; break;

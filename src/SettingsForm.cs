@@ -81,7 +81,7 @@ namespace DuplicateFileRemover
                     // Only the first letter is upper-cased: "GERMAN.lng" is listed as "German".
                     name = name[0].ToString().ToUpper() + name.Remove(0, 1);
                     cbLanguage.Items.Add(name);
-                };
+                }
             }
             cbLanguage.SelectedIndex = 0;
             for (int i = 0; i < cbLanguage.Items.Count; i++)
@@ -89,7 +89,7 @@ namespace DuplicateFileRemover
                 // The stored language is the display text saved in SettingsApply, matched without
                 // case or extension. If several entries match, the last one wins.
                 if (Path.GetFileNameWithoutExtension(cbLanguage.Items[i].ToString().ToLower()) == Path.GetFileNameWithoutExtension(Settings.settings.Language.ToLower())) { cbLanguage.SelectedIndex = i; }
-            };
+            }
 
             chbConfirmShutDown.Checked = Settings.settings.IsConfirmShutdown;
             chbConfirmBreakSearch.Checked = Settings.settings.IsConfirmSearchBreak;

@@ -210,7 +210,7 @@ namespace DuplicateFileRemover.CategoryEditor
                     node.Image = MainForm.mainform.categoryHelper.GetPic(group);
                     // Top-level nodes have no parent to inherit from, so only their own
                     // defaultcheck applies.
-                    node.CheckState = ((!group.defaultcheck) ? CheckState.Unchecked : CheckState.Checked);
+                    node.CheckState = group.defaultcheck ? CheckState.Checked : CheckState.Unchecked;
                     model.Nodes.Add(node);
                     // Recursion only happens for groups with content, so empty groups stay leaves.
                     if (group.Extensions.Count + group.Groups.Count > 0)
@@ -224,7 +224,7 @@ namespace DuplicateFileRemover.CategoryEditor
                     node.Description = MainForm.mainform.categoryHelper.GetDescriptionTranslate(extension.description);
                     node.Tag = extension;
                     node.Image = MainForm.mainform.categoryHelper.GetPic(extension);
-                    node.CheckState = ((!extension.defaultcheck) ? CheckState.Unchecked : CheckState.Checked);
+                    node.CheckState = extension.defaultcheck ? CheckState.Checked : CheckState.Unchecked;
                     model.Nodes.Add(node);
                 }
             }
@@ -260,7 +260,7 @@ namespace DuplicateFileRemover.CategoryEditor
                     }
                     else
                     {
-                        child.CheckState = ((!subGroup.defaultcheck) ? CheckState.Unchecked : CheckState.Checked);
+                        child.CheckState = subGroup.defaultcheck ? CheckState.Checked : CheckState.Unchecked;
                     }
                     node.Nodes.Add(child);
                     if (subGroup.Extensions.Count + subGroup.Groups.Count > 0)
@@ -282,7 +282,7 @@ namespace DuplicateFileRemover.CategoryEditor
                     }
                     else
                     {
-                        child.CheckState = ((!extension.defaultcheck) ? CheckState.Unchecked : CheckState.Checked);
+                        child.CheckState = extension.defaultcheck ? CheckState.Checked : CheckState.Unchecked;
                     }
                     node.Nodes.Add(child);
                 }
@@ -301,7 +301,7 @@ namespace DuplicateFileRemover.CategoryEditor
                 }
                 else
                 {
-                    child.CheckState = ((!extension.defaultcheck) ? CheckState.Unchecked : CheckState.Checked);
+                    child.CheckState = extension.defaultcheck ? CheckState.Checked : CheckState.Unchecked;
                 }
                 node.Nodes.Add(child);
             }

@@ -291,7 +291,7 @@ namespace DuplicateFileRemover.Classes
                 string[] drives = System.IO.Directory.GetLogicalDrives();
                 foreach (string drive in drives)
                 {
-                    DriveInfo diDrive = new DriveInfo(drive); ;
+                    DriveInfo diDrive = new DriveInfo(drive);
                     string name = diDrive.Name;
                     char volume = name[0];
                     // For a drive named "C:\" the header is "(C:)".

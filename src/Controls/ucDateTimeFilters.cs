@@ -155,9 +155,7 @@ namespace DuplicateFileRemover.Controls
             switch (i)
             {
                 case 0: //one week ago
-                    // 864000000000 ticks is one day (10,000,000 ticks per second times 86,400
-                    // seconds), so seven days is 6,048,000,000,000 ticks, computed in long.
-                    dt = new DateTime(DateTime.Now.Ticks - ((long)7 * 864000000000));
+                    dt = new DateTime(DateTime.Now.Ticks - 7 * TimeSpan.TicksPerDay);
                     return dt;
 
                 case 1: //one month ago

@@ -26,7 +26,7 @@ namespace DuplicateFileRemover.Controls.Steps
         }
 
         /// <summary>
-        /// ѕолучение выбранных папок
+        /// Получение выбранных папок
         /// </summary>
         /// <returns> массив <strings> выбранных папок </returns>
         public List<string> GetFoldersForSearch()
@@ -36,7 +36,7 @@ namespace DuplicateFileRemover.Controls.Steps
         }
 
         /// <summary>
-        /// »нициализаци€ компонентов
+        /// Инициализация компонентов
         /// </summary>
         public void Init()
         {
@@ -62,7 +62,7 @@ namespace DuplicateFileRemover.Controls.Steps
         }
 
         /// <summary>
-        /// ѕрерывает раскрытие ветвей
+        /// Прерывает раскрытие ветвей
         /// </summary>
         public void BreakExpand()
         {
@@ -78,7 +78,7 @@ namespace DuplicateFileRemover.Controls.Steps
         }
 
         /// <summary>
-        /// ”правление доступностью кнопочки Далее
+        /// Управление доступностью кнопочки Далее
         /// </summary>
         private void explorer_checkCollectionChange(object sender, EventArgs e)
         {
@@ -90,7 +90,7 @@ namespace DuplicateFileRemover.Controls.Steps
         }
 
         /// <summary>
-        /// ќбновление списка папок
+        /// Обновление списка папок
         /// </summary>
         private void ExplorerRefresh()
         {
@@ -101,7 +101,7 @@ namespace DuplicateFileRemover.Controls.Steps
         }        
 
         /// <summary>
-        /// ќбновить список папок с помощью лнка
+        /// Обновить список папок с помощью лнка
         /// </summary>
         private void lnkRefresh_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -109,7 +109,7 @@ namespace DuplicateFileRemover.Controls.Steps
         }
 
         /// <summary>
-        /// ќбновить список папок с помощью F5
+        /// Обновить список папок с помощью F5
         /// </summary>
         private void treeExplorer_KeyDown(object sender, KeyEventArgs e)
         {

@@ -36,7 +36,7 @@ namespace DuplicateFileRemover.Controls.Steps
             fcAttributes.Settings = constants.stepSettingsFiltersChange;
             fcDateTime.Settings = constants.stepSettingsFiltersChange;
             fcExcludedFolders.Settings = constants.stepSettingsFiltersChange;
-            fcFileSize.Settings = constants.stepSettingsFiltersChange; ;
+            fcFileSize.Settings = constants.stepSettingsFiltersChange;
 
             fcAttributes.FilterName = constants.stepSettingsFilterAttributes;
             fcDateTime.FilterName = constants.stepSettingsFilterDateTime;

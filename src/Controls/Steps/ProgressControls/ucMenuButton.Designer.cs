@@ -9,25 +9,11 @@ namespace DuplicateFileRemover.Controls.Steps.ProgressControls
 
         private System.ComponentModel.IContainer components = null;
 
-        private System.EventHandler myClick = null;
+        public event System.EventHandler MyClick;
         private bool isseparator = false;
         private bool showdropdown = false;
         private System.Drawing.Color textForeColor = System.Drawing.Color.White;
         private System.Windows.Forms.ContextMenuStrip menu = null;
-        public event System.EventHandler MyClick
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add
-            {
-                myClick += value;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove
-            {
-                myClick -= value;
-            }
-        }
-
         public ucMenuButton()
         {
             InitializeComponent();
@@ -79,7 +65,7 @@ namespace DuplicateFileRemover.Controls.Steps.ProgressControls
             if (!isseparator && this.menu != null) this.menu.Show(this, 0, this.Height);
             else if (!isseparator)
             {
-                if (this.myClick != null) this.myClick(this, null);
+                if (this.MyClick != null) this.MyClick(this, null);
             }
         }
 
